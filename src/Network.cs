@@ -1,0 +1,194 @@
+using Microsoft.Win32;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace WelriVan
+{
+	public partial class Network : Form
+	{
+		private Container components;
+		private ComponentResourceManager resources;
+		private Panel[] panelList;
+		private NetWorkItem[] networkItemList;
+		private int start_x;
+		private int start_y;
+		private int panelIndex;
+		private ResourceManager rm;
+		private string s_lanFontName;
+		public Network(string lanFontName)
+		{
+			bool flag = false;
+			try
+			{
+				this.InitializeComponent();
+				this.Font = new Font(lanFontName, 9f);
+				this.s_lanFontName = lanFontName;
+				this.start_x = 3;
+				this.start_y = 0;
+				this.panelIndex = 0;
+				this.InitializeUI();
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					if (this.components != null)
+					{
+						this.components.Dispose();
+					}
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+		public void ItemSetting(NetWorkItem item, string itemName, sbyte Encryption, sbyte Power)
+		{
+			item.Ssid.Text = itemName;
+			item.updateNetwork = new DelegateUpdateNetworkInfo(this.AddItem);
+			item.disableNetwork = new DelegateDisableNetwork(this.DisableAllItems);
+			item.closeNetworkWindow = new DelegateCloseNetworkWindows(this.CloseWindow);
+			item.openNetworkWindow = new DelegateOpenNetworkWindows(this.OpenWindow);
+			switch (Convert.ToInt32(Power))
+			{
+			case 0:
+				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level1");
+				break;
+			case 1:
+				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level2");
+				break;
+			case 2:
+				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level3");
+				break;
+			case 3:
+				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level4");
+				break;
+			case 4:
+				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level5");
+				break;
+			}
+			item.label_status.Text = " ";
+			item.btn_Connect.Visible = true;
+			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_CONNECT");
+			item.NeedUserSet = false;
+			item.Encryption = (int)Encryption;
+		}
+		public void LastItemSetting(NetWorkItem item)
+		{
+			item.Ssid.Text = this.rm.GetString("NW_ITEM_OTHERNETWORK");
+			item.updateNetwork = new DelegateUpdateNetworkInfo(this.AddItem);
+			item.disableNetwork = new DelegateDisableNetwork(this.DisableAllItems);
+			item.closeNetworkWindow = new DelegateCloseNetworkWindows(this.CloseWindow);
+			item.openNetworkWindow = new DelegateOpenNetworkWindows(this.OpenWindow);
+			item.pictureBox_Wifi.Image = null;
+			item.label_status.Text = " ";
+			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_CONNECT");
+			item.NeedUserSet = true;
+		}
+		public void PaintPanelBorder(Panel pnl, Color col, int bWidth, ButtonBorderStyle bStyle)
+		{
+			Rectangle clientRectangle = pnl.ClientRectangle;
+			PaintEventArgs paintEventArgs = new PaintEventArgs(pnl.CreateGraphics(), clientRectangle);
+			Rectangle clipRectangle = paintEventArgs.ClipRectangle;
+			ControlPaint.DrawBorder(paintEventArgs.Graphics, clipRectangle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle);
+		}
+		public void InitializeComponent()
+		{
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Network));
+			this.SuspendLayout();
+			this.AutoScaleDimensions = new SizeF(6f, 12f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.AutoScroll = true;
+			this.BackColor = Color.FromArgb(110, 110, 110);
+			base.ClientSize = new System.Drawing.Size(396, 262);
+			this.ForeColor = Color.White;
+			this.FormBorderStyle = FormBorderStyle.FixedSingle;
+			this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			base.Name = "Network";
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.Manual;
+			this.ResumeLayout(false);
+		}
+		private void SetConnectedItemStatus(NetWorkItem item, string itemName, sbyte Encryption, sbyte Power)
+		{
+			this.ItemSetting(item, itemName, Encryption, Power);
+			item.label_status.Text = this.rm.GetString("NW_ITEM_CONNECT");
+			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_DISCONNECT");
+		}
+		private void DisableAllItems([MarshalAs(UnmanagedType.U1)] bool status)
+		{
+			Panel[] array = this.panelList;
+			for (int i = 0; i < array.Length; i++)
+			{
+				Panel panel = array[i];
+				panel.Enabled = status;
+			}
+		}
+		private void CloseWindow()
+		{
+			base.Hide();
+		}
+		private void OpenWindow()
+		{
+			base.Show();
+		}
+		private void AddOnePanel(NetWorkItem item)
+		{
+			Panel panel = new Panel();
+			panel.Width = item.Width + 2;
+			panel.Height = item.Height;
+			Point location = new Point(this.start_x, this.start_y);
+			panel.Location = location;
+			panel.Controls.Add(item);
+			panel.AutoSize = false;
+			this.start_y = panel.Height + this.start_y;
+			Color col = Color.Red;
+			this.PaintPanelBorder(panel, col, panel.Width, ButtonBorderStyle.Solid);
+			base.Controls.Add(panel);
+			Panel[] array = this.panelList;
+			if (array != null)
+			{
+				array.SetValue(panel, this.panelIndex);
+				this.networkItemList.SetValue(item, this.panelIndex);
+				this.panelIndex++;
+			}
+		}
+		private void InitialNetwork()
+		{
+			base.Controls.Clear();
+			this.panelIndex = 0;
+			this.panelList = null;
+			this.networkItemList = null;
+			this.start_x = 3;
+			this.start_y = 0;
+		}
+		private void InitializeUI()
+		{
+			ResourceManager resourceManager = new ResourceManager("WelriVan.UI", System.Reflection.Assembly.GetExecutingAssembly());
+			this.rm = resourceManager;
+			base.Text = resourceManager.GetString("NW_TITLE");
+		}
+	}
+}

@@ -1,0 +1,646 @@
+using System;
+using System.Threading;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Data;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Resources;
+using System.Reflection;
+
+namespace WelriVan
+{
+	public partial class MainForm : Form
+	{
+        private void ExitApp()
+        {
+            MyMessageBox1.SetString(this.rm.GetString("MF_FAILD_TO_CONNECT_WIFI"));
+            MyMessageBox1.ShowDialog();
+            Module1.exit(0);
+        }
+
+        private void MainForm_InitializeUI()
+        {
+            ResourceManager resourceManager = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
+            this.rm = resourceManager;
+
+            this.Text = resourceManager.GetString("MF_TITLE");
+            this.btnTabBulb.Text = this.rm.GetString("MF_TAB_CAP_BULB_BTN");
+            this.btnTabTimeLapse.Text = this.rm.GetString("MF_TAB_CAP_TL_BTN");
+            this.btnTabFocusStack.Text = this.rm.GetString("MF_TAB_CAP_FS_BTN");
+            this.btnTabHDR.Text = this.rm.GetString("MF_TAB_CAP_HDR_BTN");
+            this.btnTabBarcketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_BTN");
+
+            this.labelBulb.Text = this.rm.GetString("MF_TAB_CAP_BULB_TITLE");
+            this.labelTimeLapse.Text = this.rm.GetString("MF_TAB_CAP_TL_BTN");
+            this.labelFocusStacking.Text = this.rm.GetString("MF_TAB_CAP_FS_TITLE");
+            this.labelHDR.Text = this.rm.GetString("MF_TAB_CAP_HDR_TITLE");
+            this.labelBarcketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_TITLE");
+            
+            this.labelCameraName.Text = this.rm.GetString("MF_TAB_CAP_CAM_UNKOWN");
+            this.labelCM.Text = this.rm.GetString("MF_TAB_CAP_MODE_UNKOWN");
+
+            this.btnCBStart.Text = this.rm.GetString("MF_TAB_CAP_TL_START");
+            this.btnCFStart.Text = this.rm.GetString("MF_TAB_CAP_TL_START");
+            this.btnCHStart.Text = this.rm.GetString("MF_TAB_CAP_TL_START");
+            this.btnCPStart.Text = this.rm.GetString("MF_TAB_CAP_TL_START");
+            this.btnCTStart.Text = this.rm.GetString("MF_TAB_CAP_TL_START");
+
+            this.buttonCDCapture.Text = this.rm.GetString("MF_TAB_CAP_DEF_CAP_BTN");
+            this.MainForm_Operation_SetFarNearStatus();
+            this.buttonCDAF.Text = this.rm.GetString("MF_TAB_CAP_AF_BTN");
+            this.buttonCDLv.Text = this.rm.GetString("MF_TAB_CAP_LV_START");
+
+            this.buttonMovie.Text = this.rm.GetString("MF_TAB_CAP_VIDEO_START");
+            this.buttonPicture.Text = this.rm.GetString("MF_TAB_GELL_TITLE");
+            this.buttonSetting.Text = this.rm.GetString("MF_TAB_SET_TITLE");
+            this.buttonNetwork.Text = this.rm.GetString("MF_BTN_NETWORK");
+
+            this.buttonShutterSpeed.Text = this.rm.GetString("MF_TAB_CAP_PROP_SHUTTER");
+            this.buttonApertune.Text = this.rm.GetString("MF_TAB_CAP_PROP_APERTUNE");
+            this.buttonISO.Text = this.rm.GetString("MF_TAB_CAP_PROP_ISO");
+            this.buttonExposure.Text = this.rm.GetString("MF_TAB_CAP_PROP_EXP_COMP");
+            this.buttonWhiteBalance.Text = this.rm.GetString("MF_TAB_CAP_PROP_WB");
+            this.buttonDirveMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_DRIVE");
+            this.buttonMeterMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_METER");
+            this.buttonImageQuality.Text = this.rm.GetString("MF_TAB_CAP_PROP_QUALITY");
+            this.buttonMovieMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_MOVIE");
+
+            this.labelCTISec.Text = this.rm.GetString("MF_TAB_CAP_SEC");
+            this.labelCTIMin.Text = this.rm.GetString("MF_TAB_CAP_MIN");
+            this.labelCTSSec.Text = this.rm.GetString("MF_TAB_CAP_SEC");
+            this.labelCTSMin.Text = this.rm.GetString("MF_TAB_CAP_MIN");
+            this.labelCTHour.Text = this.rm.GetString("MF_TAB_CAP_HOUR");
+
+            this.labelCTNumber.Text = this.rm.GetString("MF_TAB_CAP_TL_NUMBER");
+            this.labelCTInterval.Text = this.rm.GetString("MF_TAB_CAP_TL_INTERVAL");
+            this.labelCTStart.Text = this.rm.GetString("MF_TAB_CAP_TL_DELAY");
+
+            this.labelCFNumber.Text = this.rm.GetString("MF_TAB_CAP_HDR_NUMBER");
+            this.labelCFStep.Text = this.rm.GetString("MF_TAB_CAP_HDR_STEP");
+
+            this.labelCHNumber.Text = this.rm.GetString("MF_TAB_CAP_HDR_NUMBER");
+            this.labelCHStep.Text = this.rm.GetString("MF_TAB_CAP_HDR_STEP");
+            this.labelCHProperty.Text = this.rm.GetString("MF_TAB_CAP_HDR_PROP");
+            this.labelCHStart.Text = this.rm.GetString("MF_TAB_CAP_HDR_BASE");
+
+            this.labelCPStep.Text = this.rm.GetString("MF_TAB_CAP_BARCKET_STEP");
+            this.labelCPNumber.Text = this.rm.GetString("MF_TAB_CAP_HDR_NUMBER");
+            this.labelCPProperty.Text = this.rm.GetString("MF_TAB_CAP_BARCKET_PROP");
+            this.labelCPStart.Text = this.rm.GetString("MF_TAB_CAP_BARCKET_BASE");
+
+            this.labelCBSMin.Text = this.rm.GetString("MF_TAB_CAP_MIN");
+            this.labelCBSSec.Text = this.rm.GetString("MF_TAB_CAP_SEC");
+        }
+
+        private void MainForm_InitializeMainForm()
+        {
+            this.Config_ConfigBtnList = new Button[9];
+            this.Config_ConfigBtnList[2] = this.buttonShutterSpeed;
+            this.Config_ConfigBtnList[1] = this.buttonApertune;
+            this.Config_ConfigBtnList[3] = this.buttonISO;
+            this.Config_ConfigBtnList[4] = this.buttonExposure;
+            this.Config_ConfigBtnList[7] = this.buttonWhiteBalance;
+            this.Config_ConfigBtnList[6] = this.buttonDirveMode;
+            this.Config_ConfigBtnList[5] = this.buttonMeterMode;
+            this.Config_ConfigBtnList[8] = this.buttonImageQuality;
+            this.Config_ConfigBtnList[0] = this.buttonMovieMode;
+
+            this.Config_ConfigBtnIdxList = new int[9];
+            this.Config_ConfigBtnIdxList[2] = 2;
+            this.Config_ConfigBtnIdxList[1] = 1;
+            this.Config_ConfigBtnIdxList[3] = 3;
+            this.Config_ConfigBtnIdxList[4] = 4;
+            this.Config_ConfigBtnIdxList[7] = 7;
+            this.Config_ConfigBtnIdxList[6] = 6;
+            this.Config_ConfigBtnIdxList[5] = 5;
+            this.Config_ConfigBtnIdxList[8] = 8;
+            this.Config_ConfigBtnIdxList[0] = 0;
+
+            this.Config_ConfigBtnStringList = new string[9];
+            this.Config_ConfigBtnStringList[2] = this.rm.GetString("MF_TAB_CAP_PROP_SHUTTER");
+            this.Config_ConfigBtnStringList[1] = this.rm.GetString("MF_TAB_CAP_PROP_APERTUNE");
+            this.Config_ConfigBtnStringList[3] = this.rm.GetString("MF_TAB_CAP_PROP_ISO");
+            this.Config_ConfigBtnStringList[4] = this.rm.GetString("MF_TAB_CAP_PROP_EXP_COMP");
+            this.Config_ConfigBtnStringList[7] = this.rm.GetString("MF_TAB_CAP_PROP_WB");
+            this.Config_ConfigBtnStringList[6] = this.rm.GetString("MF_TAB_CAP_PROP_DRIVE");
+            this.Config_ConfigBtnStringList[5] = this.rm.GetString("MF_TAB_CAP_PROP_METER");
+            this.Config_ConfigBtnStringList[8] = this.rm.GetString("MF_TAB_CAP_PROP_QUALITY");
+            this.Config_ConfigBtnStringList[0] = this.rm.GetString("MF_TAB_CAP_PROP_MOVIE"); 
+
+            this.Config_ConfigBtnStatusList = new int[9];
+            this.Common_RepeatFileList = new string[10];
+            this.Common_RepeatFileNum = 0;
+
+            this.verPanelConfig.Show();
+            this.verPanelConfigDetail.Hide(); 
+
+            this.labelCM.Text = this.rm.GetString("MF_TAB_CAP_MODE_UNKOWN");
+            this.labelCameraName.Text = this.rm.GetString("MF_TAB_CAP_CAM_UNKOWN");
+            this.MainForm_ConfigPanel_Detail_InitDetailListView();               
+            this.buttonCDAF.Enabled = true;
+            this.buttonCDNear.Enabled = false;
+            this.buttonCDFar.Enabled = false;
+
+            this.buttonCDLv.Text = this.rm.GetString("MF_TAB_CAP_LV_START");
+            this.buttonCDLv.Enabled = true;
+            this.LiveView_CurrentType = -1;
+            this.LiveView_PreType = -1;            
+
+            this.MainForm_Common_SetTabPageExistOrNot(this.labelCM.Text);
+        }
+
+        private void MainForm_InitializeConfigPanel()
+        {
+        }
+
+        private void MainForm_TabControlMain_SelectedIndexChanged(string tabpageStr)
+        {
+            if (tabpageStr == this.rm.GetString("MF_TAB_CAP_BULB_BTN"))
+            {
+                this.Mainform_TargetTabOptPanel = this.verPanelBulb2;
+                this.Mainform_TargetTabStartBtn = this.btnCBStart;                
+                this.MainForm_Bulb_InitBulb(); 
+            }
+            else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_TL_BTN"))
+            {
+                this.Mainform_TargetTabOptPanel = this.verPanelTimeLapse2;
+                this.Mainform_TargetTabStartBtn = this.btnCTStart;
+                this.MainForm_Timelaps_InitTimelaps();
+            }
+            else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_FS_BTN"))
+            {
+                this.Mainform_TargetTabOptPanel = this.verPanelFocusStacking2;
+                this.Mainform_TargetTabStartBtn = this.btnCFStart;
+                this.MainForm_Focus_InitFocus();
+            }
+            else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_HDR_BTN"))
+            {
+                this.Mainform_TargetTabOptPanel = this.verPanelHDR2;
+                this.Mainform_TargetTabStartBtn = this.btnCHStart;
+                this.MainForm_HDR_InitHDR();
+            }
+            else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_BAR_BTN"))
+            {
+                this.Mainform_TargetTabOptPanel = this.verPanelBarcketing2;
+                this.Mainform_TargetTabStartBtn = this.btnCPStart;
+                this.MainForm_BARCK_InitBARCKET();
+            }
+            
+            this.Update();  
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Thread thread = this.LiveView_Thread;
+            if (thread != null)
+            {
+                thread.Abort();
+                Module1.Action_ViewFinderClose();
+            }
+            this.MainForm_Bulb_stopTimer();
+            this.MainForm_Timelaps_stopTimer();
+            this.MainForm_Thread_Push_Stop();
+            this.MainForm_Thread_Monitor_Stop();
+        }
+
+        private void MainForm_TabChanged_CleanAll()
+        {
+            Module1.Action_TimeLapseDelete();
+        }
+
+        private void MainForm_PictureBoxCD_DoubleClick(object sender, EventArgs e)
+        {
+            if (((PictureBox)sender).Image != null)
+            {
+                string tagText = ((PictureBox)sender).Tag.ToString();
+                int index = tagText.IndexOf(",");
+                string fileStr = tagText.Substring(index + 1);
+                string dirStr = tagText.Substring(0, index);
+
+                string[] fileList = new string[1];
+                string[] dirList = new string[1];
+
+                fileList[0] = fileStr;
+                dirList[0] = dirStr;
+
+                new MessageForm(this.cameraName, this.s_lanFontName).startDownload(fileList, dirList, true, this.Dlg_Setting.imgSavePath);
+            }
+        }
+
+        private void MainForm_comboBox_Continous_SelectedIndexChange(object sender, EventArgs e)
+        {
+            bool comboBox_Continous_Visible_true= true;
+            if (this.comboBox_Continous_Num.Visible == comboBox_Continous_Visible_true)
+            {
+                int contin_num = this.comboBox_Continous_Num.SelectedIndex + 1;
+                if ((Module1.Action_GetVendor() == 1)
+                    && (Module1.Action_NikonSetBurstNumber((uint)contin_num) != 0))
+                {
+                    this.MyMessageBox1.SetString(this.rm.GetString("MF_TAB_CAP_ERR_CONTINOUS"));
+                    this.MyMessageBox1.ShowDialog(); 
+                }
+            }
+        }
+
+        private void MainForm_buttonNetWork_Click(object sender, EventArgs e)
+        {
+            int xPoint;
+            int yPoint;
+            Point rPoint = this.Location;
+
+            int x = rPoint.X;
+            int y = rPoint.Y;
+            if ((x-this.myNetWork.Width)<0){
+                xPoint = 0;                 
+            }else{
+                xPoint = x - this.myNetWork.Width-30;
+            }
+
+            yPoint = y - this.myNetWork.Height;
+            int height = this.Height;
+            yPoint += height;
+
+            myNetWork.AddItem();
+            Point p = new Point(xPoint, yPoint);
+            this.myNetWork.Location = p;
+
+            this.Monitor_ThreadCtrl = false;
+            if (Dlg_LiveView != null)
+            {
+                Dlg_LiveView.Close();
+            }
+            this.myNetWork.ShowDialog();
+            this.Monitor_ThreadCtrl = true;
+        }
+
+        private void MainForm_TabButton_Click(object sender, EventArgs e)
+        {
+            bool g_connect_status = true;            
+            Button selectButton = (Button)sender;            
+            int selectID = Convert.ToInt32(selectButton.Tag);
+            if ((selectID != this.CurSelectIndex)&&(this.verPanelConfig.Enabled == g_connect_status))
+            {
+                Bitmap bitmap;
+                this.MainForm_TabControlMain_SelectedIndexChanged(selectButton.Text);
+                switch (selectID)
+                {
+                    case 0:
+                        this.verPanelTimeLapse.Visible = true;
+                        this.verPanelTimeLapse.Update();
+                        break;
+                    case 1:
+                        this.verPanelBulb.Visible = true;
+                        this.verPanelBulb.Update();
+                        break;
+                    case 2:
+                        this.verPanelFocusStacking.Visible = true;
+                        this.verPanelFocusStacking.Update();
+                        break;
+                    case 3:
+                        this.verPanelHDR.Visible = true;
+                        this.verPanelHDR.Update();
+                        break;
+                    case 4:
+                        this.verPanelBarcketing.Visible = true;
+                        this.verPanelBarcketing.Update();
+                        break;
+                }
+                switch (this.CurSelectIndex)
+                {
+                    case 0:
+                        bitmap = (Bitmap)this.btnTabTimeLapse.BackgroundImage.Clone();
+                        btnTabTimeLapse.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelTimeLapse.Visible = false;
+                        break;
+                    case 1:
+                        bitmap = (Bitmap)this.btnTabBulb.BackgroundImage.Clone();
+                        btnTabBulb.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelBulb.Visible = false;                        
+                        break;
+                    case 2:
+                        bitmap = (Bitmap)this.btnTabFocusStack.BackgroundImage.Clone();
+                        btnTabFocusStack.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelFocusStacking.Visible = false;
+                        break;
+                    case 3:
+                        bitmap = (Bitmap)btnTabHDR.BackgroundImage.Clone();                        
+                        btnTabHDR.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelHDR.Visible = false;
+                        break;
+                    case 4:
+                        bitmap = (Bitmap)btnTabBarcketing.BackgroundImage.Clone();
+                        btnTabBarcketing.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelBarcketing.Visible = false;
+                        break;
+                    default:
+                        bitmap = (Bitmap)selectButton.BackgroundImage.Clone();
+                        break;
+                }
+                selectButton.BackgroundImage = bitmap;
+                CurSelectIndex = selectID;                
+            }
+        }
+
+        private void MainForm_buttonCDAF_Click(object sender, EventArgs e)
+        {
+            Module1.Action_AutoFocus();
+        }
+
+        private void MainForm_buttonCDNear_Click(object sender, EventArgs e)
+        {
+            bool sFocusSize_3_state = true;
+            uint focuspoint;
+
+            if (this.Dlg_Setting.radioButtonSFLarge.Checked == sFocusSize_3_state)
+            {
+                focuspoint = 3;
+            }
+            else
+            {
+                if (this.Dlg_Setting.radioButtonSFMedium.Checked == sFocusSize_3_state)
+                    focuspoint = 2;
+                else
+                    focuspoint = 1;
+            }
+            
+            Module1.Action_SetManualFocusPos(focuspoint);
+        }
+
+        private void MainForm_buttonCDFar_Click(object sender, EventArgs e)
+        {
+            bool isChecked_SizeLarge = true;
+            uint focusPoint;
+            if (this.Dlg_Setting.radioButtonSFLarge.Checked == isChecked_SizeLarge){
+                focusPoint = 6;
+            }else{
+                if(this.Dlg_Setting.radioButtonSFMedium.Checked == isChecked_SizeLarge)                    
+                    focusPoint = 5;
+                else 
+                    focusPoint = 4;
+            }
+            Module1.Action_SetManualFocusPos(focusPoint);
+        }
+
+        private void MainForm_Operation_SetFarNearStatus()
+        {
+            if (this.Dlg_Setting.radioButtonSFLarge.Checked)
+            {
+                this.buttonCDFar.Text = this.rm.GetString("MF_TAB_CAP_MF_LARGE_FAR_BTN");
+                this.buttonCDNear.Text = this.rm.GetString("MF_TAB_CAP_MF_LARGE_NEAR_BTN");
+            }
+            else if (this.Dlg_Setting.radioButtonSFMedium.Checked)
+            {
+                this.buttonCDFar.Text = this.rm.GetString("MF_TAB_CAP_MF_MEDIUM_FAR_BTN");
+                this.buttonCDNear.Text = this.rm.GetString("MF_TAB_CAP_MF_MEDIUM_NEAR_BTN");
+            }
+            else
+            {
+                this.buttonCDFar.Text = this.rm.GetString("MF_TAB_CAP_MF_SMALL_FAR_BTN");
+                this.buttonCDNear.Text = this.rm.GetString("MF_TAB_CAP_MF_SMALL_NEAR_BTN");
+            }
+        }
+
+        private void MainForm_buttonSetting_Click(object sender, EventArgs e)
+        {
+            int xPoint;
+            Point rPoint = this.Location;
+            int X = rPoint.X;
+            Point rPoint2 = this.Location;
+            int Y = rPoint2.Y;
+
+            this.Dlg_Setting.infoRefresh();
+            if ((X - this.Dlg_Setting.Width) < 0)
+            {
+                xPoint = 0;
+            }
+            else
+            {
+                xPoint = X - this.Dlg_Setting.Width;
+            }
+
+            Point p = new Point(xPoint, Y);
+            this.Dlg_Setting.Location = p;
+            this.Dlg_Setting.Delegate_ThumbPicPath = new DelegateGetThumbPicPath_Setting(this.MainForm_Common_GetThumbPicPath);
+            this.Dlg_Setting.ShowDialog();
+            
+            this.MainForm_Operation_SetFarNearStatus();
+        }
+
+        private void MainForm_buttonPicture_Click(object sender, EventArgs e)
+        {
+            if (this.Dlg_Gallery == null)
+            {
+                int xPoint;
+                int x = this.Location.X;
+                int Y = this.Location.Y;
+
+                this.Dlg_Gallery = new Gallery(this.s_lanFontName);
+                if ((x - this.Dlg_Gallery.Width) < 0){
+                    xPoint = 0;
+                }else{
+                    xPoint = x - this.Dlg_Gallery.Width;
+                }
+
+                this.Delegate_Gallery_V_UpdatePanel = new Delegate_Gallery_UpdatePanel(this.MainForm_Common_InitGalleryPanel);
+                this.Dlg_Gallery.imgSavePathHandle = new DelegateGetImgSavePath(this.MainForm_Common_GetImgSavePath);
+                this.Dlg_Gallery.Delegate_CameraName = new DelegateGetCameraName(this.MainForm_Common_GetCameraNameForGallery);
+                this.Dlg_Gallery.Delegate_ThumbPicPath = new DelegateGetThumbPicPath(this.MainForm_Common_GetThumbPicPath);
+                this.Dlg_Gallery.Delegate_CloseHandle = new DelegateCloseHandle(this.MainForm_Common_CloseGalleryHandle);
+                
+                this.Dlg_Gallery.Gallery_InitializeGalleryThumb(); 
+                
+                Point p = new Point(xPoint, Y);
+                this.Dlg_Gallery.Location = p;               
+                this.Dlg_Gallery.Show();
+            }
+        }
+
+        private void MainForm_Focus_InitFocus()
+        {
+            this.comboBoxCFStep.SelectedIndex = 3;
+            this.comboBoxCFNumber.SelectedIndex = 2;
+            this.MainForm_Focus_SetValueOfCFStatus();       
+        }
+
+        private void MainForm_Focus_SetValueOfCFStatus()
+        {
+            int FocusThreadCount = this.comboBoxCFNumber.SelectedIndex + 1;
+            this.labelCFStatus.Text = string.Format(" {0:d}/{1:d} ", 1, FocusThreadCount);
+        }
+
+        private void MainForm_Focus_buttonCFStartStop_Click(object sender, EventArgs e)
+        {
+            if (this.btnCFStart.Text.CompareTo(this.rm.GetString("MF_START_BTN")) == 0)
+            {
+                this.MainForm_Feature_StartFeatureThread(4U);
+                this.MainForm_Common_SetMainFormStatusAfterStart (false, 0);                
+            }
+            else
+            {
+                this.MainForm_Feature_StopFeatureThread();
+                this.MainForm_Focus_SetValueOfCFStatus();
+                this.MainForm_Common_SetMainFormStatusAfterStart (true, 0);
+            }
+        }
+
+        private void MainForm_Focus_comboBoxCFNumber_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.MainForm_Focus_SetValueOfCFStatus();
+        }
+
+        private bool MainForm_HDR_InitHDR()
+        {
+            bool configConnectStatus = true;            
+            string propListString = ""; 
+            string modelConfigCurrentlyString = ""; 
+            bool Config_Status = false;
+            modelConfigCurrentlyString = propListString;
+            for (int i=1; i<4; i++){                
+                if (Config_ConfigBtnList[i].Enabled == configConnectStatus){
+                    MainForm_Common_GetCurrentConfigBtnString(i);
+                    if((int)MainForm_Common_GetConfigChoiceCount(i)!=0){
+                        modelConfigCurrentlyString += Config_ConfigBtnStringList[i] + ",";
+                        Config_Status = true;
+                    }                    
+                }                
+            }
+            if (this.CurSelectIndex == 3)
+            {
+                int itemCount = this.comboBoxCHProperty.Items.Count; 
+                if (Config_Status)
+                {
+                    if (itemCount > 0)
+                    {                        
+                        int selectedIdx = this.comboBoxCHProperty.SelectedIndex;
+                        for (int i = 0; i < itemCount; i++)
+                        {
+                            propListString += (this.comboBoxCHProperty.Items[i] + ",");
+                        }
+                    }
+                    if (modelConfigCurrentlyString != propListString)
+                    {
+                        this.comboBoxCHProperty.Items.Clear();                        
+                        string[] propList = new string[4];
+                        propList = modelConfigCurrentlyString.Split(new char[] { ',' });
+                        int j = 0;
+                        if (0 < propList.Length)
+                        {
+                            do
+                            {
+                                if (!(propList[j] == ""))
+                                {
+                                    object[] obj = new object[1];
+                                    obj[0] = propList[j];
+                                    this.comboBoxCHProperty.Items.AddRange(obj);
+                                }   
+                                j++;
+                            }
+                            while (j < propList.Length);
+                        }
+                        this.comboBoxCHProperty.SelectedIndex = 0;
+                        this.comboBoxCHStep.SelectedIndex = 3;
+                        this.comboBoxCHNumber.SelectedIndex = 2;
+                    } 
+                    this.MainForm_HDR_InitHDRStart(); 
+                }
+            }
+            return Config_Status;
+        }
+
+        private void MainForm_HDR_InitHDRStart()
+        {
+            int id = (int)this.MainForm_Common_GetModeConfigpId(this.comboBoxCHProperty.Text);
+            if (id >= 0)
+            {
+                int choiceCnt;
+                this.comboBoxCHStart.Items.Clear();
+                this.MainForm_Common_GetCurrentConfigBtnString (id);
+                choiceCnt = (int)this.MainForm_Common_GetConfigChoiceCount(id);
+                int c = 0;
+                if (0 < choiceCnt)
+                {
+                    do
+                    {                        
+                        this.comboBoxCHStart.Items.Add(this.MainForm_Common_GetConfigString(id, c));
+                        c++;
+                    }
+                    while (c < choiceCnt);
+                }
+                if (this.comboBoxCHStart.Items.Count > 0)
+                {
+                    this.comboBoxCHStart.SelectedIndex = (int)this.MainForm_Common_GetConfigCurrent(id);
+                }
+            }
+        }
+
+        private void MainForm_HDR_SetValueOfCHStatus()
+        {
+            
+            int index = this.comboBoxCHNumber.SelectedIndex + 1;
+            string configProperty = this.comboBoxCHProperty.Text;
+            string configStart = this.comboBoxCHStart.Text;
+            object[] args = new object[4];
+            args[0] = 1;
+            args[1] = index;
+            args[2] = configProperty;
+            args[3] = configStart;
+            this.labelCHStatus.Text = string.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", args);
+            this.labelCHStatus.Update();
+        }
+
+        private void MainForm_HDR_buttonCHStartStop_Click(object sender, EventArgs e)
+        {
+            if (this.btnCHStart.Text.CompareTo(this.rm.GetString("MF_START_BTN")) == 0)
+            {
+                this.labelCHStatus.Visible = true;
+                this.MainForm_Feature_StartFeatureThread(5U);
+                this.MainForm_Common_SetMainFormStatusAfterStart (false, 0);
+            }
+            else
+            {
+                this.MainForm_Feature_StopFeatureThread();
+                this.MainForm_HDR_SetValueOfCHStatus();               
+                this.MainForm_Common_SetMainFormStatusAfterStart (true, 0);
+            }
+        }
+
+        private void MainForm_HDR_comboBoxCHProperty_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.MainForm_HDR_InitHDRStart();
+        }
+
+        private void MainForm_HDR_comboBoxCHStart_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int id = (int)this.MainForm_Common_GetModeConfigpId (this.comboBoxCHProperty.Text);
+            if ((this.comboBoxCHStart.Text != "") && (int)this.MainForm_Common_GetConfigCurrent (id) != this.comboBoxCHStart.SelectedIndex)
+            {
+                if (this.MainForm_Common_SetConfigCurrent(id, this.comboBoxCHStart.SelectedIndex) != 0)
+                {                    
+                    this.comboBoxCHStart.SelectedIndex = (int)this.MainForm_Common_GetConfigCurrent(id);
+                    return;
+                }
+                else
+                {
+                    this.MainForm_Common_UpdateConfig_fromComboboxtoBtn(id);
+                }
+            }
+            this.MainForm_HDR_SetValueOfCHStatus();
+        }
+
+        private void MainForm_HDR_comboBoxCHNumber_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.MainForm_HDR_SetValueOfCHStatus();
+        }
+
+        private void MainForm_HDR_comboBoxCHStart_DropDown(object sender, EventArgs e)
+        {
+            this.Monitor_ThreadCtrl = false;
+        }
+
+        private void MainForm_HDR_comboBoxCHStart_DropDownClosed(object sender, EventArgs e)
+        {
+            this.Monitor_ThreadCtrl = true;
+        }
+    }
+}

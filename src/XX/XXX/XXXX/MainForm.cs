@@ -1,0 +1,571 @@
+#pragma warning disable 108
+
+using System;
+using System.Drawing;
+using System.Data;
+using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using WelriVan.Properties;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace WelriVan
+{
+    /// <summary>
+    /// Sample Control Class.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        private static int bracketingIsoOffset = 0;
+        private static int bracketingShutterOffset = 0;
+
+        ///////////////////////////////////////////////////////////////////////////////////////////
+        // To Disable Repeated Transfer Image
+
+        /// <summary>
+        /// Determine if there is the same image transferred before
+        /// </summary>
+        /// <param name="fileName">[IN] Target file name</param>
+        /// <returns>True: yes, false: no</returns>
+        private bool MainForm_Common_CheckRepeatedPic(String fileName)
+        {
+            int ii;
+
+            try
+            {
+
+				String strName = Gallery.Gallery_GetPicName(fileName);
+                
+
+				for (ii = 0; ii < Common_RepeatFileNum; ii++)
+				{
+					if (Common_RepeatFileList[ii].Equals(strName))
+					{
+						// Found! Alredy downloaded
+						return true;
+					}
+				}
+
+				// To Add
+                
+				if (Common_RepeatFileNum < 10)
+				{
+					Common_RepeatFileList[Common_RepeatFileNum] = strName;
+					Common_RepeatFileNum++;
+				}
+				else
+				{
+					// To roll
+					
+					for (ii = 0; ii < 9; ii++)
+					{
+						Common_RepeatFileList[ii] = Common_RepeatFileList[ii+1];
+					}
+					Common_RepeatFileList[9] = strName;
+				}
+			}
+			catch(Exception)
+			{
+			}
+
+			return false;		// Not find
+        }
+
+        /// <summary>
+        /// Compare two character string up to the designated location
+        /// </summary>
+        /// <param name="a">[IN] Comparison source A</param>
+        /// <param name="b">[IN] Comparison source B</param>
+        /// <param name="count">[IN] Number of characters</param>
+        /// <returns>True == same, false != same</returns>
+        private unsafe bool MainForm_Common_CharSetEqual(sbyte* a, sbyte* b, Int32 count)
+        {
+            sbyte* bw;
+            int nCount1;
+
+            bw = b;
+            for (nCount1 = 0; nCount1 < count; nCount1++)
+            {
+                if (*(sbyte*)(a - b + bw) != *bw)
+                {
+                    break;
+                }
+                bw++;
+            }
+            if (nCount1 >= count)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Two character string comparison
+        /// </summary>
+        /// <param name="a">[I] Comparison source A</param>
+        /// <param name="b">[I] Comparison source B</param>
+        /// <returns>True == same, false != same</returns>
+        private unsafe bool MainForm_Common_CharSetEqual(sbyte* a, sbyte* b)
+        {
+            sbyte* bw, cw;
+            sbyte* work1;
+            sbyte* work2;
+            int nCount2;
+            int nCount3;
+            int nCount4;
+            int nCount5;
+
+            work1 = a;
+
+            while (*work1 != '\0')
+            {
+                work1++;
+            }
+
+            nCount2 = (int)work1 - (int)a;        // Calculate the lengths of A
+
+            work2 = b;
+
+            while (*work2 != '\0')
+            {
+                work2++;
+            }
+
+            nCount3 = (int)work2 - (int)b;        // Calculate the lengths of B
+            if (nCount2 != nCount3)
+            {
+                return false;
+            }
+
+            bw = b;
+            for (nCount4 = 0; nCount4 < (nCount2); nCount4++)
+            {
+                cw = a;
+                while (*cw != '\0')
+                {
+                    cw++;
+                }
+                nCount5 = (int)cw - (int)a;
+                if (nCount4 >= nCount5)
+                {
+                    break;
+                }
+                if (*(sbyte*)(a - b + bw) != *bw)
+                {
+                    return false;
+                }
+                bw++;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Run time property strings included in the acquired character string
+        /// </summary>
+        /// <param name="a">[I] Base character string</param>
+        /// <param name="target">Character string to be searched for</param>
+        /// <returns>True == within, false != within</returns>
+        private unsafe bool MainForm_Common_ContainsString(sbyte* a, sbyte* target)
+        {
+            int nCount6 = 0;
+            sbyte* work1;
+            sbyte* work2;
+
+            work1 = a;
+
+            while (*work1 != '\0')
+            {
+                work1++;
+            }
+
+            int lengthA = (int)work1 - (int)a;        // Calculate the lengths of A
+
+            work2 = target;
+
+            while (*work2 != '\0')
+            {
+                work2++;
+            }
+
+            int lengthTarget = (int)work2 - (int)target;  // Calculate the lengths of B
+
+            while (nCount6 <= lengthA - lengthTarget)
+            {
+                if (lengthTarget > 0 && *target == *(sbyte*)(nCount6 + a))
+                {
+                    return true;
+                }
+                nCount6++;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Start the feature execute thread
+        /// </summary>
+        /// <param name="feature">Feature ID(FEATURE_*)</param>
+        private void MainForm_Feature_StartFeatureThread(UInt32 feature)
+        {
+            if (Feature_Thread == null)
+            {
+                switch (feature)
+                {
+                    // Focus
+                    case 4:
+                        {
+                            Feature_ThreadCtrl = true;
+                            Delegate_Feature_V_Focus_ChangeCFStatus = new Delegate_Feature_Focus_ChangeCFStatus(
+                                MainForm_Feature_Focus_ChangeCFStatus);
+                            Delegate_Feature_V_Focus_UpdateMainForm = new Delegate_Feature_Focus_UpdateMainForm(
+                                MainForm_Feature_Focus_UpdateMainForm);
+
+                            Thread th = new Thread(new ThreadStart(MainForm_Feature_Focus_ThreadMain));
+                            Feature_Thread = th;
+                            th.Start();
+                        }
+                        break;
+                    // HDR
+                    case 5:
+                        {
+                            Feature_ThreadCtrl = true;
+                            Delegate_Feature_V_HDR_ChangeCHStatus = new Delegate_Feature_HDR_ChangeCHStatus(
+                                MainForm_Feature_HDR_ChangeCHStatus);
+                            Delegate_Feature_V_HDR_UpdateMainForm = new Delegate_Feature_HDR_UpdateMainForm(
+                                MainForm_Feature_HDR_UpdateMainForm);
+
+                            Thread th = new Thread(new ThreadStart(MainForm_Feature_HDR_ThreadMain));
+                            Feature_Thread = th;
+                            th.Start();
+                        }
+                        break;
+                    // Barcket
+                    case 6:
+                        {
+                            Feature_ThreadCtrl = true;
+                            Delegate_Feature_V_Barcket_ChangeCPStatus = new Delegate_Feature_Barcket_ChangeCPStatus(
+                                MainForm_Feature_Barcket_ChangeCPStatus);
+                            Delegate_Feature_V_Barcket_UpdateMainForm = new Delegate_Feature_Barcket_UpdateMainForm(
+                                MainForm_Feature_Barcket_UpdateMainForm);
+
+                            Thread th = new Thread(new ThreadStart(MainForm_Feature_Barcket_ThreadMain));
+                            Feature_Thread = th;
+                            th.Start();
+                        }
+                        break;
+                    default:
+                        Feature_Thread = null;
+                        Feature_ThreadCtrl = false;
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stop the feature's execution thread
+        /// </summary>
+        private void MainForm_Feature_StopFeatureThread()
+        {
+            // End long feature thread
+            Thread th = Feature_Thread;
+            if (th != null)
+            {
+                if (th.IsAlive)
+                {
+                    Feature_ThreadCtrl = false;
+
+                    //for thread to stop
+                    while (Feature_Thread != null)
+                    {
+                        Module1.Sleep(100);
+                    }
+                }
+                Feature_Thread = null;
+            }
+        }
+
+        /// <summary>
+        /// Main form update(MAIN form is updated from feature thread to update the count locally after change)
+        /// </summary>
+        /// <param name="num1">[IN] Imaging number</param>
+        /// <param name="num2">[IN] Total number of images</param>
+        private void MainForm_Feature_Focus_ChangeCFStatus(Int32 num1, Int32 num2)
+        {
+            labelCFStatus.Text = String.Format(" {0:d}/{1:d} ", num1, num2);
+            labelCFStatus.Update();
+        }
+
+        /// <summary>
+        /// Main form update(the processing of final after finishing feature)
+        /// </summary>
+        /// <param name="lvStat">[IN] LiveView availability (true=available, false=n/a)</param>
+        private void MainForm_Feature_Focus_UpdateMainForm([MarshalAs(UnmanagedType.U1)]Boolean lvStat)
+        {
+            // Available/release of LiveView
+            if (lvStat == true)
+            {
+                buttonCDFar.Enabled = true;
+                buttonCDNear.Enabled = true;
+                buttonCDAF.Enabled = true;
+            }
+
+            MainForm_Focus_SetValueOfCFStatus();
+            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            this.Update();
+        }
+
+        /// <summary>
+        /// Main form update(MAIN form is updated from feature thread to update the count locally after change)
+        /// </summary>
+        /// <param name="num1">[IN] Imaging number</param>
+        /// <param name="num2">[IN] Total number of images</param>
+        /// <param name="strProperty">[IN] Property name to be changed</param>
+        /// <param name="strOpention">[IN] Changed property value cue</param>
+        private void MainForm_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOpention)
+        {
+            labelCHStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num1, num2, strProperty, strOpention);
+            labelCHStatus.Update();
+        }
+
+        /// <summary>
+        /// Main form update(the processing of final after finishing feature)
+        /// </summary>
+        private void MainForm_Feature_HDR_UpdateMainForm()
+        {
+            MainForm_HDR_SetValueOfCHStatus();
+            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            this.Update();
+        }
+
+        /// <summary>
+        /// Main form update(MAIN form is updated from feature thread to update the count locally after change)
+        /// </summary>
+        /// <param name="num">[IN] Imaging number</param>
+        /// <param name="strProperty">[IN] Property name to be changed</param>
+        /// <param name="strOpention">[IN] Changed property value cue</param>
+        private void MainForm_Feature_Barcket_ChangeCPStatus(Int32 num, String strProperty, String strOpention)
+        {
+            labelCPStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num, comboBoxCPNumber.SelectedIndex * 2 + 1, strProperty, strOpention);
+            labelCPStatus.Update();
+        }
+
+        /// <summary>
+        /// Main form update(the processing of final after finishing feature)
+        /// </summary>
+        private void MainForm_Feature_Barcket_UpdateMainForm()
+        {
+            MainForm_BARCK_SetValueOfCPStatus();
+            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            this.Update();
+        }
+
+        /// <summary>
+        /// Start Event Push Thread
+        /// </summary>
+        private void MainForm_Thread_Push_Start()
+        {
+            Push_ThreadCtrl = true;
+
+            Thread thread = new Thread(new ThreadStart(MainForm_Thread_Push_ThreadMain));
+            Push_Thread = thread;
+            Push_Thread.IsBackground = true;
+            Push_Thread.Start();
+        }
+
+        /// <summary>
+        /// End Event Push Thread
+        /// </summary>
+        private void MainForm_Thread_Push_Stop()
+        {
+            if (Push_Thread != null)
+            {
+                if (Push_Thread.IsAlive)
+                {
+                    Push_ThreadCtrl = false;
+                }
+                if (Push_Thread != null)
+                {
+                    Push_Thread.Abort();
+                }
+                Push_Thread = null;
+            }
+        }
+
+        /// <summary>
+        /// Start Monitor Thread
+        /// </summary>
+        private void MainForm_Thread_Monitor_Start()
+        {
+            Monitor_ThreadCtrl = true;
+            Delegate_Thread_V_Monitor_TabChange = new Delegate_Thread_Monitor_ChangeTab(
+                MainForm_Thread_Monitor_UpdateMainForm);
+
+            Thread thread = new Thread(new ThreadStart(MainForm_Thread_Monitor_ThreadMain));
+            Monitor_Thread = thread;
+            Monitor_Thread.IsBackground = true;
+            Monitor_Thread.Start();
+        }
+
+        /// <summary>
+        /// End Monitoring thread
+        /// </summary>
+        private void MainForm_Thread_Monitor_Stop()
+        {
+            if (Monitor_Thread != null)
+            {
+                if (Monitor_Thread.IsAlive)
+                {
+                    Monitor_ThreadCtrl = false;
+                }
+                if (Monitor_Thread != null)
+                {
+                    Monitor_Thread.Abort();
+                }
+                Monitor_Thread = null;
+            }
+        }
+
+        /// <summary>
+        /// Tab panel display processing(at the change of property event execution)
+        /// </summary>
+        /// <param name="ModeInfo">[IN] New-shooting mode information</param>
+        /// <param name="mode">[IN] Tab panel display mode (0 = no change, 1 = main mode, 2 = other mode)</param>
+        private void MainForm_Thread_Monitor_UpdateMainForm(String ModeInfo, Int32 mode)
+        {
+            switch (mode)
+            {
+                // Not change
+                case 0:
+
+                    if (buttonMovie.Text.CompareTo(rm.GetString("MF_TAB_CAP_VIDEO_START")) == 0)
+                    {
+                        verPanelConfig.Enabled = true;
+                        panelTabMain.Enabled = true;
+                        verPanelDown.Enabled = true;
+                        verPanelBottom.Enabled = true;
+                        buttonPicture.Enabled = true;
+
+                        MainForm_InitializeConfigPanelStatus();
+                        MainForm_Common_SetTabPageExistOrNot(ModeInfo);
+                    }
+                    labelCM.Text = ModeInfo;
+
+                    break;
+
+                // Main mode
+                case 1:
+
+                    MainForm_LV_EndLvThread();
+
+                    MainForm_InitializeUI();
+                    panelTabMain.Enabled = true;
+                    verPanelConfig.Enabled = true;
+                    verPanelDown.Enabled = true;
+                    verPanelBottom.Enabled = true;
+                    buttonPicture.Enabled = true;
+
+                    labelCM.Text = rm.GetString("MF_TAB_CAP_MODE_UNKOWN");
+                    break;
+
+                // Other modes
+                case 2:
+                    MainForm_LV_EndLvThread();
+                    MainForm_InitializeUI();
+                    panelTabMain.Enabled = false;
+                    verPanelConfig.Enabled = false;
+                    verPanelDown.Enabled = false;
+                    buttonPicture.Enabled = false;
+
+                    labelCM.Text = rm.GetString("MF_TAB_CAP_MODE_UNKOWN");
+                    labelCameraName.Text = rm.GetString("MF_TAB_CAP_CAM_UNKOWN");
+
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// End liveview thread
+        /// </summary>
+        public void MainForm_LV_StopLvThread()
+        {
+            if (Dlg_LiveView != null)
+            {
+                if (LiveView_CurrentType == 1)    // Photo
+                {
+                    if (LiveView_ThreadCtrl_PHOTO == true)
+                    {
+                        LiveView_ThreadCtrl_PHOTO = false;
+                    }
+                }
+                else
+                {
+                    if (LiveView_ThreadCtrl_VIDEO == true)
+                    {
+                        LiveView_ThreadCtrl_VIDEO = false;
+                    }
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Wait for termination of liveview thread
+        /// </summary>
+        public void MainForm_LV_WaitUntilStop()
+        {
+            switch (LiveView_CurrentType)
+            {
+                case 1:     // Photo
+                    if (LiveView_ThreadCtrl_PHOTO)
+                    {
+                        while (LiveView_ThreadCtrl_PHOTO)
+                        {
+                            Module1.Sleep(10);
+                        }
+                    }
+                    break;
+                case 0:     // Video
+                    if (LiveView_ThreadCtrl_VIDEO)
+                    {
+                        while (LiveView_ThreadCtrl_VIDEO)
+                        {
+                            Module1.Sleep(10);
+                        }
+                    }
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void verPanelTimeLapse2_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Cleanup used resource
+        /// </summary>
+        /// <param name="disposing">true: managed, unmanaged resource disposal, false: the only unmanaged resource discard </param>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.ReleaseComponents();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}
