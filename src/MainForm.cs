@@ -6,6 +6,7 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using WelriVan;
 using System.Resources;
+using Microsoft.Win32;
 
 namespace WelriVan
 {
@@ -89,6 +90,9 @@ namespace WelriVan
 
         [DllImport("welrivan", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
         internal extern static int Action_DisConnectFromAP();
+
+        [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
+        internal unsafe extern static int Action_DownloadFile(sbyte* p_ImageFile, DelegateDownLoadFile callback);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
         internal unsafe extern static int Action_FirmwareUpdate(sbyte* data, uint datalen, sbyte* version);
@@ -188,6 +192,28 @@ namespace WelriVan
 
         #endregion Pinvoke functions
 
+        internal static bool rotate_check_is_first_run = true;
+        internal static char[] w_s_DownFileName;
+        internal static uint s_SavedSize;
+        internal static uint s_TotalSize;
+        internal static uint s_BlockSize;
+
+        internal static void exit(int exitCode)
+        {
+            Environment.Exit(exitCode);
+        }
+
+        /// <summary>
+        /// Create the settings key HKCU\SOFTWARE\CASE Remote when it is missing
+        /// </summary>
+        internal static void InitializeRegistry()
+        {
+            if (Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote") == null)
+            {
+                Registry.CurrentUser.CreateSubKey("SOFTWARE\\CASE Remote").SetValue("Image Save Path", "Default", RegistryValueKind.String);
+            }
+        }
+
         [STAThread]
         internal static int Main(string[] args)
         {
@@ -210,6 +236,7 @@ namespace WelriVan
                 fontName = "Arial";
             }
 
+            InitializeRegistry();
             Application.Run(new MainForm(fontName));
             Application.Exit();
             return 0;

@@ -187,6 +187,63 @@ namespace WelriVan
 			this.myProgressBar.Close();
 			this.Network_Thread = null;
 		}
+		private unsafe void NetWork_Btn_Connect_Click(object sender, EventArgs e)
+		{
+			int ret;
+			int security = this.Encryption;
+			this.ssidStr = this.Ssid.Text;
+			this.pwdStr = "";
+			this.operationType = (this.btn_Connect.Text == this.rm.GetString("NW_ITEM_DISCONNECT")) ? 1 : 0;
+			if (this.operationType == 0)
+			{
+				if (this.NeedUserSet)
+				{
+					ConnecttoNetwork connecttoNetwork = new ConnecttoNetwork(this.s_lanFontName);
+					if (connecttoNetwork.ShowDialog() != DialogResult.OK)
+					{
+						return;
+					}
+					this.ssidStr = connecttoNetwork.GetSsid();
+					this.pwdStr = connecttoNetwork.GetPassword();
+					security = connecttoNetwork.GetSecurityType();
+				}
+				else
+				{
+					this.pwdStr = this.GetNetworkPassword() ?? "";
+				}
+			}
+			this.disableNetwork(false);
+			this.StratProgressBarThread();
+			if (this.operationType == 0)
+			{
+				byte[] ssid = System.Text.Encoding.UTF8.GetBytes(this.ssidStr + "\0");
+				byte[] pwd = System.Text.Encoding.UTF8.GetBytes(this.pwdStr + "\0");
+				fixed (byte* pSsid = ssid, pPwd = pwd)
+				{
+					ret = Module1.Action_ConnectToAP((sbyte*)pPwd, (sbyte)security, (sbyte*)pSsid);
+				}
+			}
+			else
+			{
+				ret = Module1.Action_DisConnectFromAP();
+			}
+			this.StopProgressBarThread();
+			this.disableNetwork(true);
+			if (ret == 0)
+			{
+				if (this.operationType == 0)
+				{
+					this.SetNetworkPassword(this.pwdStr);
+				}
+				this.updateNetwork();
+			}
+			else
+			{
+				this.msBox = new MyMessageBox(this.s_lanFontName);
+				this.msBox.SetString(this.rm.GetString(this.operationType == 0 ? "NW_CONNECT_FAILED" : "NW_DISCONNECT_FAILED"));
+				this.msBox.ShowDialog();
+			}
+		}
 		private string GetNetworkPassword()
 		{
 			RegistryKey registryKey = null;

@@ -115,6 +115,7 @@ namespace WelriVan
 		public void InitializeComponent()
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Network));
+			this.resources = componentResourceManager;
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
@@ -183,6 +184,34 @@ namespace WelriVan
 			this.networkItemList = null;
 			this.start_x = 3;
 			this.start_y = 0;
+		}
+		public unsafe void AddItem()
+		{
+			_APListInfo apList;
+			sbyte* connectedName = stackalloc sbyte[64];
+			this.InitialNetwork();
+			Module1.Action_ScanAPList(&apList);
+			string connected = (Module1.Action_GetConnectApInfo(connectedName) == 0) ? new string(connectedName) : null;
+			string[] lines = new string((sbyte*)apList.p_apnames).Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			this.panelList = new Panel[lines.Length + 1];
+			this.networkItemList = new NetWorkItem[lines.Length + 1];
+			foreach (string line in lines)
+			{
+				string[] ap = line.Split('|');
+				NetWorkItem item = new NetWorkItem(this.s_lanFontName);
+				if (ap[0] == connected)
+				{
+					this.SetConnectedItemStatus(item, ap[0], Convert.ToSByte(ap[1]), Convert.ToSByte(ap[2]));
+				}
+				else
+				{
+					this.ItemSetting(item, ap[0], Convert.ToSByte(ap[1]), Convert.ToSByte(ap[2]));
+				}
+				this.AddOnePanel(item);
+			}
+			NetWorkItem other = new NetWorkItem(this.s_lanFontName);
+			this.LastItemSetting(other);
+			this.AddOnePanel(other);
 		}
 		private void InitializeUI()
 		{

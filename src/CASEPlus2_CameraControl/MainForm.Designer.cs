@@ -3,23 +3,6 @@ namespace WelriVan
 	partial class MainForm
 	{
 		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null)) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		/// <summary>
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
 		/// </summary>
@@ -1870,7 +1853,7 @@ namespace WelriVan
 			this.buttonShutterSpeed.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
 			this.buttonShutterSpeed.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
 			this.buttonShutterSpeed.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonShutterSpeed.ForeColor = System.Drawing.Color.Transparent;
+			this.buttonShutterSpeed.ForeColor = System.Drawing.Color.White;
 			this.buttonShutterSpeed.Location = new System.Drawing.Point(10, 7);
 			this.buttonShutterSpeed.Name = "buttonShutterSpeed";
 			this.buttonShutterSpeed.Size = new System.Drawing.Size(160, 25);
@@ -1977,7 +1960,7 @@ namespace WelriVan
 			// labelCM
 			// 
 			this.labelCM.AutoSize = true;
-			this.labelCM.ForeColor = System.Drawing.Color.Transparent;
+			this.labelCM.ForeColor = System.Drawing.Color.White;
 			this.labelCM.Location = new System.Drawing.Point(357, 2);
 			this.labelCM.Name = "labelCM";
 			this.labelCM.Size = new System.Drawing.Size(46, 12);
@@ -1987,7 +1970,7 @@ namespace WelriVan
 			// labelCameraName
 			// 
 			this.labelCameraName.AutoSize = true;
-			this.labelCameraName.ForeColor = System.Drawing.Color.Transparent;
+			this.labelCameraName.ForeColor = System.Drawing.Color.White;
 			this.labelCameraName.Location = new System.Drawing.Point(12, 2);
 			this.labelCameraName.Name = "labelCameraName";
 			this.labelCameraName.Size = new System.Drawing.Size(97, 12);

@@ -270,6 +270,70 @@ namespace WelriVan
             gridOpenFlag = gridOpenFlag ? false : true;
         }
 
+        /// <summary>
+        /// Show a frame (from the live view thread): the grid when it is on, the overview when zoomed
+        /// </summary>
+        /// <param name="videoSec">Seconds of movie recorded, or -1 for photo live view</param>
+        public void LV_SetImage(Bitmap frame, int videoSec)
+        {
+            g_LvImageWidth = frame.Width;
+            g_LvImageHeight = frame.Height;
+            if (g_LvWindowRate == 0f)
+            {
+                g_LvWindowRate = Math.Max((float)g_LvImageWidth / LV_pictureBox_Image.Width, (float)g_LvImageHeight / LV_pictureBox_Image.Height);
+            }
+            if (gridOpenFlag)
+            {
+                Setting setting = mainForm.Dlg_Setting;
+                Color color = setting.radioButtonSGRed.Checked ? Color.Red : setting.radioButtonSGGray.Checked ? Color.Gray
+                    : setting.radioButtonSGWhite.Checked ? Color.White : Color.Black;
+                using (Graphics g = Graphics.FromImage(frame))
+                {
+                    for (int i = 1; i < 3; i++)
+                    {
+                        g.DrawLine(new Pen(color), frame.Width * i / 3, 0, frame.Width * i / 3, frame.Height);
+                        g.DrawLine(new Pen(color), 0, frame.Height * i / 3, frame.Width, frame.Height * i / 3);
+                    }
+                }
+            }
+            if (magnification == LvMagnification_Zoom5X)
+            {
+                LV_subView_picture.Image = GetThumbnail(frame, LV_subView_picture.Height, LV_subView_picture.Width);
+            }
+            if (videoSec >= 0)
+            {
+                this.Text = String.Format("LiveView  {0:d}:{1:d2}", videoSec / 60, videoSec % 60);
+            }
+            LV_pictureBox_Image.Image = frame;
+            LV_EnablePic(true);
+        }
+
+        /// <summary>
+        /// Event-handler for a click on the image: moves the AF point there
+        /// </summary>
+        public void LV_PanelLv_Click(object sender, EventArgs e)
+        {
+            MouseEventArgs mouse = e as MouseEventArgs;
+            Point p = mouse != null ? mouse.Location : LV_pictureBox_Image.PointToClient(Control.MousePosition);
+            if (g_LvWindowRate > 0f)
+            {
+                float x = (p.X - (LV_pictureBox_Image.Width - g_LvImageWidth / g_LvWindowRate) * 0.5f) * g_LvWindowRate;
+                float y = (p.Y - (LV_pictureBox_Image.Height - g_LvImageHeight / g_LvWindowRate) * 0.5f) * g_LvWindowRate;
+                if (x >= 0 && y >= 0 && x < g_LvImageWidth && y < g_LvImageHeight)
+                {
+                    Module1.Action_SetFocus(((uint)x << 16) | (uint)y, 0);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Event-handler for a click on the overview: back to the normal view
+        /// </summary>
+        private void LV_SubView_Click(object sender, EventArgs e)
+        {
+            LV_EnlargeImage(sender, e);
+        }
+
         Bitmap GetThumbnail(Bitmap b, int destHeight, int destWidth)
         {
             try

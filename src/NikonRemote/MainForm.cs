@@ -19,6 +19,14 @@ namespace WelriVan
             Module1.exit(0);
         }
 
+        private void MainForm_ListenWifiStatus()
+        {
+            if (Module1.Client_Init() != 0)
+            {
+                this.ExitApp();
+            }
+        }
+
         private void MainForm_InitializeUI()
         {
             ResourceManager resourceManager = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
@@ -152,6 +160,27 @@ namespace WelriVan
 
         private void MainForm_InitializeConfigPanel()
         {
+        }
+
+        private unsafe void MainForm_InitializeConfigPanelStatus()
+        {
+            for (int i = 0; i < (int)ENUM_CONFIG_BTN.TOTAL; i++)
+            {
+                string btnString = this.MainForm_Common_GetCurrentConfigBtnString(i);
+                this.Config_ConfigBtnStatusList[i] = (btnString != null) ? 1 : 0;
+                this.Config_ConfigBtnList[i].Enabled = (btnString != null);
+                this.Config_ConfigBtnList[i].Text = (btnString != null) ? btnString : this.Config_ConfigBtnStringList[i];
+            }
+
+            // Nikon: burst number of continuous drive
+            uint burstNumber = 0;
+            bool burst = (Module1.Action_GetVendor() == 1) && (Module1.Action_NikonGetBurstNumber(&burstNumber) == 0);
+            if (burst && !this.comboBox_Continous_Num.Visible)
+            {
+                this.comboBox_Continous_Num.SelectedIndex = (int)Math.Min(Math.Max(burstNumber, 1), 60) - 1;
+            }
+            this.comboBox_Continous_Num.Visible = burst;
+            this.label_Continous_Num.Visible = burst;
         }
 
         private void MainForm_TabControlMain_SelectedIndexChanged(string tabpageStr)
@@ -345,6 +374,89 @@ namespace WelriVan
         private void MainForm_buttonCDAF_Click(object sender, EventArgs e)
         {
             Module1.Action_AutoFocus();
+        }
+
+        private void MainForm_buttonCDCapture_Click(object sender, EventArgs e)
+        {
+            string drive = this.MainForm_Common_GetCurrentConfigBtnString(6);
+
+            if (this.Continus_status)
+            {
+                Module1.Action_StopContinuous();
+                this.Continus_status = false;
+                this.buttonCDCapture.Text = this.rm.GetString("MF_TAB_CAP_DEF_CAP_BTN");
+                this.MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_CAP);
+            }
+            else if (drive != null && drive.Contains("Continuous"))
+            {
+                if (this.Dlg_Setting.checkBoxS1AutoFocus.Checked)
+                {
+                    Module1.Action_AutoFocus();
+                }
+                if (Module1.Action_StartContinuous() == 0)
+                {
+                    this.Continus_status = true;
+                    this.buttonCDCapture.Text = this.rm.GetString("MF_STOP_BTN");
+                    this.MainForm_Common_SetMainFormStatusAfterStart(false, (int)CANNONCONSTANTS.MODE_CAP);
+                }
+            }
+            else
+            {
+                this.MainForm_Common_Capture();
+            }
+        }
+
+        private void MainForm_buttonCDLv_Click(object sender, EventArgs e)
+        {
+            if (this.buttonCDLv.Text.CompareTo(this.rm.GetString("MF_TAB_CAP_LV_START")) == 0)
+            {
+                if ((int)this.MainForm_LV_BeginLvThread(1) == 0)
+                {
+                    this.buttonCDLv.Text = this.rm.GetString("MF_TAB_CAP_LV_STOP");
+                    this.buttonCDNear.Enabled = true;
+                    this.buttonCDFar.Enabled = true;
+                }
+            }
+            else
+            {
+                this.MainForm_LV_EndLvThread();
+                this.buttonCDLv.Text = this.rm.GetString("MF_TAB_CAP_LV_START");
+                this.buttonCDNear.Enabled = false;
+                this.buttonCDFar.Enabled = false;
+            }
+        }
+
+        private unsafe void MainForm_buttonCDMovie_Click(object sender, EventArgs e)
+        {
+            if (this.buttonMovie.Text.CompareTo(this.rm.GetString("MF_TAB_CAP_VIDEO_START")) == 0)
+            {
+                if ((Module1.Action_VideoModeOn() == 0) && (Module1.Action_StartVideoRecording() == 0))
+                {
+                    this.MainForm_LV_BeginLvThread(0);
+                    this.MainForm_Common_SetMainFormStatusAfterStart(false, (int)CANNONCONSTANTS.MODE_CAP_VIDEO);
+                    this.buttonMovie.Text = this.rm.GetString("MF_STOP_BTN");
+                    this.buttonMovie.Enabled = true;
+                }
+                else
+                {
+                    Module1.Action_VideoModeOff();
+                    this.MyMessageBox1.SetString(this.rm.GetString("MF_VIDEO_SAVE_FAILED_MSG"));
+                    this.MyMessageBox1.ShowDialog();
+                }
+            }
+            else
+            {
+                sbyte* movieFile = stackalloc sbyte[256];
+                int ret = Module1.Action_StopVideoRecording(movieFile, 256);
+                this.MainForm_LV_EndLvThread();
+                this.MainForm_LV_ChangeMainFormStatusByLV(0, -1);
+                if (ret != 0)
+                {
+                    this.MyMessageBox1.SetString(this.rm.GetString("MF_VIDEO_SAVE_FAILED_MSG"));
+                    this.MyMessageBox1.ShowDialog();
+                }
+                this.MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_CAP_VIDEO);
+            }
         }
 
         private void MainForm_buttonCDNear_Click(object sender, EventArgs e)

@@ -241,6 +241,54 @@ namespace WelriVan
 			MainForm_BARCK_SetValueOfCPStatus();
 		}
 		
+		void MainForm_BARCK_comboBoxCPStart_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		    MainForm_BARCK_Update_ComboBoxCPStep();
+		    MainForm_BARCK_Update_ComboBoxCPNumber();
+		}
+		
+		void MainForm_BARCK_InitBarcketingStart()
+		{
+		    int i;
+		    int id = (int)MainForm_Common_GetModeConfigpId( this.comboBoxCPProperty.Text );
+		    this.comboBoxCPStart.Items.Clear();
+		    if( id >= 0 )
+		    {
+		        string[] configInfo = MainForm_Common_GetConfigDetails( id );
+		        for( i = 0 ; i < configInfo.Length ; i++ )
+		        {
+		            if( id == (int)ENUM_CONFIG_BTN.EXPOCOMP )
+		            {
+		                configInfo[i] = MainForm_Common_ChangeExposureString( configInfo[i] );
+		            }
+		            this.comboBoxCPStart.Items.Add( configInfo[i] );
+		        }
+		        if( 0 != this.comboBoxCPStart.Items.Count )
+		        {
+		            this.comboBoxCPStart.SelectedIndex = Math.Max( 0 , MainForm_Common_GetConfigCurrent( id ) );
+		        }
+		    }
+		}
+		
+		void MainForm_BARCK_Update_ComboBoxCPStep()
+		{
+		    int i, m, startCB, curIndex;
+		
+		    curIndex = Math.Max( 0 , comboBoxCPStep.SelectedIndex );
+		    comboBoxCPStep.Items.Clear();
+		    if( comboBoxCPStart.Items.Count != 0 )
+		    {
+		        // the steps that keep one shot on each side of the start inside the values
+		        startCB = comboBoxCPStart.SelectedIndex;
+		        m = Math.Min( startCB , comboBoxCPStart.Items.Count - startCB - 1 );
+		        for( i = 1 ; i <= m || i == 1 ; i++ )
+		        {
+		            comboBoxCPStep.Items.Add( i );
+		        }
+		        comboBoxCPStep.SelectedIndex = Math.Min( curIndex , comboBoxCPStep.Items.Count - 1 );
+		    }
+		}
+		
 		void MainForm_Timelaps_InitTimelaps()
 		{
 		    this.comboBoxCTHour.SelectedIndex = 0 ;
@@ -283,6 +331,21 @@ namespace WelriVan
 		        Timelaps_StateTimer.Dispose();
 		    }
 		    this.btnCTStart.Text = rm.GetString("MF_START_BTN");
+		}
+		
+		unsafe void MainForm_Timelaps_Tick(object state)
+		{
+		    uint nowShot, totalShot, leftSec;
+		
+		    Module1.Action_TimeLapseStatus( &nowShot , &totalShot , &leftSec );
+		    this.BeginInvoke( Delegate_Timer_V_Tick_ChangeStatus , leftSec , nowShot , totalShot );
+		    if( nowShot >= totalShot )
+		    {
+		        // last shot done: no more ticks, then the stop branch of the start/stop button
+		        Timelaps_StateTimer.Change( System.Threading.Timeout.Infinite , System.Threading.Timeout.Infinite );
+		        ((System.Threading.AutoResetEvent)state).Set();
+		        this.BeginInvoke( new EventHandler( MainForm_Timelaps_buttonCTStartStop_Click ) , this.btnCTStart , EventArgs.Empty );
+		    }
 		}
 		
 		void MainForm_Timelaps_buttonCTStartStop_Click(object sender, EventArgs e)
@@ -604,6 +667,85 @@ namespace WelriVan
 		    }
 		}
 		
+		unsafe void MainForm_LV_ThreadMain1()
+		{
+		    sbyte* image;
+		    uint size, frameSize;
+		    _CameraFocus focus;
+		
+		    LiveView_ThreadCtrl_PHOTO = true;
+		    LiveView_PhotoFail_Count = 0;
+		    while( LiveView_ThreadCtrl_PHOTO && null != Dlg_LiveView && LiveView_PhotoFail_Count < 50 )
+		    {
+		        if( Module1.Action_GetPreviewWithFocus( &image , &size , &frameSize , &focus ) == 0 )
+		        {
+		            LiveView_PhotoFail_Count = 0;
+		            MainForm_LV_ShowFrame( image , size , focus.frams != 0 ? new Rectangle( (int)focus.FocusPix_x1 , (int)focus.FocusPix_y1 , (int)( focus.FocusPix_x2 - focus.FocusPix_x1 ) , (int)( focus.FocusPix_y2 - focus.FocusPix_y1 ) ) : Rectangle.Empty );
+		        }
+		        else
+		        {
+		            LiveView_PhotoFail_Count++;
+		        }
+		        Module1.Sleep( 100 );
+		    }
+		    LiveView_ThreadCtrl_PHOTO = false;
+		}
+		
+		unsafe void MainForm_LV_ThreadMain2()
+		{
+		    sbyte* image;
+		    uint size, frameSize;
+		    DateTime start = DateTime.Now;
+		
+		    LiveView_ThreadCtrl_VIDEO = true;
+		    LiveView_VideoFail_Count = 0;
+		    while( LiveView_ThreadCtrl_VIDEO && null != Dlg_LiveView && LiveView_VideoFail_Count < 50 )
+		    {
+		        if( Module1.Action_GetVideoPreview( &image , &size , &frameSize ) == 0 )
+		        {
+		            LiveView_VideoFail_Count = 0;
+		            LiveView_Video_Sec = (int)( DateTime.Now - start ).TotalSeconds;
+		            MainForm_LV_ShowFrame( image , size , Rectangle.Empty );
+		        }
+		        else
+		        {
+		            LiveView_VideoFail_Count++;
+		        }
+		        Module1.Sleep( 100 );
+		    }
+		    LiveView_ThreadCtrl_VIDEO = false;
+		}
+		
+		/// <summary>
+		/// Show a live view frame (JPEG) with the AF frame in the LiveView window
+		/// </summary>
+		unsafe void MainForm_LV_ShowFrame( sbyte* image , uint size , Rectangle afFrame )
+		{
+		    LiveView liveView = Dlg_LiveView;
+		    try
+		    {
+		        using( System.IO.UnmanagedMemoryStream stream = new System.IO.UnmanagedMemoryStream( (byte*)image , size ) )
+		        {
+		            LiveView_IMG = new Bitmap( Image.FromStream( stream ) );
+		        }
+		    }
+		    catch( ArgumentException )
+		    {
+		        return;
+		    }
+		    if( afFrame != Rectangle.Empty )
+		    {
+		        using( Graphics g = Graphics.FromImage( LiveView_IMG ) )
+		        {
+		            g.DrawRectangle( new Pen( Color.Red , 2 ) , afFrame );
+		        }
+		    }
+		    if( null != liveView && liveView.IsHandleCreated )
+		    {
+		        liveView.BeginInvoke( new Action<Bitmap , int>( liveView.LV_SetImage ) , LiveView_IMG , LiveView_CurrentType == 0 ? LiveView_Video_Sec : -1 );
+		    }
+		}
+		
 		void MainForm_LV_ChangeMainFormStatusByLV(int curtype,int pretype)
 		{
 		    if( 1 == curtype || 1 == pretype )
@@ -691,6 +833,15 @@ namespace WelriVan
 		    this.verPanelConfigDetail.Hide();
 		}
 		
+		void MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainFrom()
+		{
+		    System.ValueType selected = MainForm_ConfigPanel_Detail_GetISelectedtemIndex();
+		    if( null != selected && MainForm_Common_SetConfigCurrent( Config_CurrentConfigBtnIndex , (int)selected ) == 0 )
+		    {
+		        MainForm_Common_UpdateConfig_fromComboboxtoBtn( Config_CurrentConfigBtnIndex );
+		    }
+		}
+		
 		void MainForm_ConfigPanel_Detail_InitDetailListView()
 		{
 		    this.verPanelConfigDetail_listview1.LabelEdit = false ;
@@ -757,6 +908,85 @@ namespace WelriVan
 		string MainForm_Common_GetCurrentConfigBtnString(int index,string itemValue)
 		{
 		    return Config_ConfigBtnStringList[index]+": "+itemValue;
+		}
+		
+		unsafe bool MainForm_Common_ReadConfig( int index , out string current , out string[] values )
+		{
+		    _CameraConfig config;
+		    current = null;
+		    values = new string[0];
+		    if( Module1.Action_GetConfig( (uint)Config_ConfigBtnIdxList[index] , &config ) != 0 )
+		    {
+		        return false;
+		    }
+		    current = new string( (sbyte*)config.values.currentValue );
+		    values = new string( (sbyte*)config.values.valueList ).Split( new char[] { ',' } , StringSplitOptions.RemoveEmptyEntries );
+		    return true;
+		}
+		
+		string MainForm_Common_GetCurrentConfigBtnString(int index)
+		{
+		    string current;
+		    string[] values;
+		    if( false == MainForm_Common_ReadConfig( index , out current , out values ) )
+		    {
+		        return null;
+		    }
+		    if( index == (int)ENUM_CONFIG_BTN.EXPOCOMP )
+		    {
+		        current = MainForm_Common_ChangeExposureString( current );
+		    }
+		    return MainForm_Common_GetCurrentConfigBtnString( index , current );
+		}
+		
+		string[] MainForm_Common_GetConfigDetails(int index)
+		{
+		    string current;
+		    string[] values;
+		    MainForm_Common_ReadConfig( index , out current , out values );
+		    return values;
+		}
+		
+		int MainForm_Common_GetConfigChoiceCount(int index)
+		{
+		    return MainForm_Common_GetConfigDetails( index ).Length;
+		}
+		
+		string MainForm_Common_GetConfigString(int index,int choice)
+		{
+		    return MainForm_Common_GetConfigDetails( index )[choice];
+		}
+		
+		int MainForm_Common_GetConfigCurrent(int index)
+		{
+		    string current;
+		    string[] values;
+		    MainForm_Common_ReadConfig( index , out current , out values );
+		    return Array.IndexOf( values , current );
+		}
+		
+		unsafe int MainForm_Common_SetConfigCurrent(int index,int choice)
+		{
+		    _CameraConfig config = new _CameraConfig();
+		    string[] values = MainForm_Common_GetConfigDetails( index );
+		    int ret;
+		    if( choice < 0 || choice >= values.Length )
+		    {
+		        return -1;
+		    }
+		    config.values.currentValue = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi( values[choice] );
+		    ret = Module1.Action_SetConfig( (uint)Config_ConfigBtnIdxList[index] , &config );
+		    System.Runtime.InteropServices.Marshal.FreeHGlobal( config.values.currentValue );
+		    return ret;
+		}
+		
+		void MainForm_Common_UpdateConfig_fromComboboxtoBtn(int index)
+		{
+		    string btnString = MainForm_Common_GetCurrentConfigBtnString( index );
+		    if( null != btnString )
+		    {
+		        Config_ConfigBtnList[index].Text = btnString;
+		    }
 		}
 		
 		System.ValueType MainForm_Common_GetModeConfigpId(string instr)
@@ -1001,6 +1231,59 @@ namespace WelriVan
 			{
 			    return originalStr;
 			}
+		}
+		
+		/// <summary>
+		/// Take one shot (AF first when set); the shot then comes in through MainForm_Common_GetNewPic
+		/// </summary>
+		unsafe int MainForm_Common_Capture()
+		{
+		    sbyte* file = stackalloc sbyte[ 256 ];
+		    int ret;
+		    if( Dlg_Setting.checkBoxS1AutoFocus.Checked )
+		    {
+		        Module1.Action_AutoFocus();
+		    }
+		    ret = Module1.Action_CaptureImage( 1 , file , 256 );
+		    if( ret == 0 )
+		    {
+		        this.BeginInvoke( new Action<string>( MainForm_Common_GetNewPic ) , new string( file ) );
+		    }
+		    return ret;
+		}
+		
+		/// <summary>
+		/// A new image on the camera: thumbnail and download as Settings say, once per image
+		/// </summary>
+		/// <param name="fileName">[IN] Camera path of the image</param>
+		void MainForm_Common_GetNewPic( string fileName )
+		{
+		    string picName = Gallery.Gallery_GetPicName( fileName );
+		    string dirName = fileName.Substring( 0 , fileName.Length - picName.Length ).TrimEnd( '/' );
+		    string ext = System.IO.Path.GetExtension( picName ).ToUpper();
+		
+		    if( MainForm_Common_CheckRepeatedPic( fileName ) )
+		    {
+		        return;
+		    }
+		    if( Dlg_Setting.checkBoxS1AutoThumb.Checked && !( Dlg_Setting.checkBoxExRAW.Checked && ( ext == ".CR2" || ext == ".NEF" ) ) )
+		    {
+		        Bitmap thumb = Gallery.Gallery_GetThumbnail( fileName );
+		        if( null != thumb )
+		        {
+		            pictureBoxCD3.Image = pictureBoxCD2.Image;
+		            pictureBoxCD3.Tag = pictureBoxCD2.Tag;
+		            pictureBoxCD2.Image = pictureBoxCD1.Image;
+		            pictureBoxCD2.Tag = pictureBoxCD1.Tag;
+		            pictureBoxCD1.Image = thumb;
+		            pictureBoxCD1.Tag = dirName + "," + picName;
+		        }
+		    }
+		    if( Dlg_Setting.checkBoxS1AutoDownload.Checked )
+		    {
+		        new MessageForm( cameraName , s_lanFontName ).startDownload( new string[] { picName } , new string[] { dirName } , false , MainForm_Common_GetImgSavePath() );
+		    }
+		    MainForm_Common_InitGalleryPanel();
 		}
 		
 		void MainForm_Common_InitGalleryPanel()

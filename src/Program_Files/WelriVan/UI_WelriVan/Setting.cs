@@ -585,7 +585,7 @@ namespace WelriVan
             this.textBoxSavePath.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.textBoxSavePath.Location = new System.Drawing.Point(14, 38);
             this.textBoxSavePath.Name = "textBoxSavePath";
-            this.textBoxSavePath.ReadOnly = true;
+            this.textBoxSavePath.ReadOnly = false;
             this.textBoxSavePath.Size = new System.Drawing.Size(325, 19);
             this.textBoxSavePath.TabIndex = 1;
             // 
@@ -1384,6 +1384,42 @@ namespace WelriVan
             //Application
             this.labelAppVer.Text = rm.GetString("SF_APP_VER") + "3.2.1";
 
+        }
+
+        /// <summary>
+        /// Show the box's firmware version; the update is offered when the bundled firmware is newer
+        /// </summary>
+        public unsafe void infoRefresh()
+        {
+            double firmwareVersion = 0;
+            if (Module1.Action_GetFirmwareVersion(&firmwareVersion) == 0)
+            {
+                this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER") + firmwareVersion;
+                this.button_UpdateFireware.Enabled = (firmwareVersion < 2.438);
+            }
+            else
+            {
+                this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER");
+                this.button_UpdateFireware.Enabled = false;
+            }
+        }
+
+        private unsafe void button_UpdateFireware_Click(object sender, System.EventArgs e)
+        {
+            int ret = -1;
+            try
+            {
+                byte[] firmware = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CASEAir_2.438.bin"));
+                byte[] version = System.Text.Encoding.ASCII.GetBytes("2.438\0");
+                fixed (byte* pFirmware = firmware, pVersion = version)
+                {
+                    ret = Module1.Action_FirmwareUpdate((sbyte*)pFirmware, (uint)firmware.Length, (sbyte*)pVersion);
+                }
+            }
+            catch (IOException) { }
+            MyMessageBox1.SetString(rm.GetString(ret == 0 ? "SF_FIRMWARE_UPDATE_SUCC" : "SF_FIRMWARE_UPDATE_ERR"));
+            MyMessageBox1.ShowDialog();
+            infoRefresh();
         }
 
         private void DlgSetting_FormClosing(object sender, FormClosingEventArgs e)

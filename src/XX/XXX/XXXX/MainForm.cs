@@ -6,7 +6,6 @@ using System.Data;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using WelriVan.Properties;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
@@ -263,6 +262,91 @@ namespace WelriVan
         }
 
         /// <summary>
+        /// Focus stacking: shots with a focus move (near or far by the step's size) between them
+        /// </summary>
+        private void MainForm_Feature_Focus_ThreadMain()
+        {
+            int total = comboBoxCFNumber.SelectedIndex + 1;
+            int step = Convert.ToInt32(comboBoxCFStep.Text);
+            uint focusPoint = (step < 0) ? (uint)(-step) : (uint)(step + 3);
+
+            for (int num = 1; num <= total && Feature_ThreadCtrl; num++)
+            {
+                this.BeginInvoke(Delegate_Feature_V_Focus_ChangeCFStatus, num, total);
+                MainForm_Common_Capture();
+                if (num < total)
+                {
+                    Module1.Action_SetManualFocusPos(focusPoint);
+                }
+            }
+            if (Feature_ThreadCtrl)
+            {
+                this.BeginInvoke(Delegate_Feature_V_Focus_UpdateMainForm,
+                    buttonCDLv.Text.CompareTo(rm.GetString("MF_TAB_CAP_LV_STOP")) == 0);
+            }
+            Feature_Thread = null;
+        }
+
+        /// <summary>
+        /// HDR: shots of the property from its base value on, a step apart; the base value again at the end
+        /// </summary>
+        private void MainForm_Feature_HDR_ThreadMain()
+        {
+            String strProperty = comboBoxCHProperty.Text;
+            int id = (int)MainForm_Common_GetModeConfigpId(strProperty);
+            int baseIndex = comboBoxCHStart.SelectedIndex;
+            int step = Convert.ToInt32(comboBoxCHStep.Text);
+            int total = comboBoxCHNumber.SelectedIndex + 1;
+            int count = MainForm_Common_GetConfigChoiceCount(id);
+
+            for (int num = 1; num <= total && Feature_ThreadCtrl; num++)
+            {
+                int index = baseIndex + (num - 1) * step;
+                if (index < 0 || index >= count || MainForm_Common_SetConfigCurrent(id, index) != 0)
+                {
+                    break;
+                }
+                this.BeginInvoke(Delegate_Feature_V_HDR_ChangeCHStatus, num, total, strProperty, MainForm_Common_GetConfigString(id, index));
+                MainForm_Common_Capture();
+            }
+            MainForm_Common_SetConfigCurrent(id, baseIndex);
+            if (Feature_ThreadCtrl)
+            {
+                this.BeginInvoke(Delegate_Feature_V_HDR_UpdateMainForm);
+            }
+            Feature_Thread = null;
+        }
+
+        /// <summary>
+        /// Bracketing: shots around the start value, step values apart; the start value again at the end
+        /// </summary>
+        private void MainForm_Feature_Barcket_ThreadMain()
+        {
+            String strProperty = comboBoxCPProperty.Text;
+            int id = (int)MainForm_Common_GetModeConfigpId(strProperty);
+            int start = comboBoxCPStart.SelectedIndex;
+            int step = comboBoxCPStep.SelectedIndex + 1;
+            int total = comboBoxCPNumber.SelectedIndex * 2 + 1;
+
+            for (int num = 1; num <= total && Feature_ThreadCtrl; num++)
+            {
+                int index = start + (num - 1 - total / 2) * step;
+                if (MainForm_Common_SetConfigCurrent(id, index) != 0)
+                {
+                    break;
+                }
+                this.BeginInvoke(Delegate_Feature_V_Barcket_ChangeCPStatus, num, strProperty, comboBoxCPStart.Items[index].ToString());
+                MainForm_Common_Capture();
+            }
+            MainForm_Common_SetConfigCurrent(id, start);
+            if (Feature_ThreadCtrl)
+            {
+                this.BeginInvoke(Delegate_Feature_V_Barcket_UpdateMainForm);
+            }
+            Feature_Thread = null;
+        }
+
+        /// <summary>
         /// Stop the feature's execution thread
         /// </summary>
         private void MainForm_Feature_StopFeatureThread()
@@ -374,6 +458,33 @@ namespace WelriVan
         }
 
         /// <summary>
+        /// Event Push Thread: a new image on the camera comes in as a capture does when Image Push is on
+        /// </summary>
+        private unsafe void MainForm_Thread_Push_ThreadMain()
+        {
+            uint focusReset;
+            _CameraEvent cameraEvent;
+
+            while ((bool)Push_ThreadCtrl)
+            {
+                if (this.IsHandleCreated && Module1.Action_CheckEvent(&focusReset) > 0
+                    && Module1.Action_GetEvent(&cameraEvent) == 0 && cameraEvent.type == 1)
+                {
+                    String fileName = new String((sbyte*)cameraEvent.data);
+                    if (Dlg_Setting.checkBoxS1ImagePush.Checked)
+                    {
+                        this.BeginInvoke(new Action<String>(MainForm_Common_GetNewPic), fileName);
+                    }
+                    else if (Delegate_Gallery_V_UpdatePanel != null)
+                    {
+                        this.BeginInvoke(Delegate_Gallery_V_UpdatePanel);
+                    }
+                }
+                Module1.Sleep(300);
+            }
+        }
+
+        /// <summary>
         /// End Event Push Thread
         /// </summary>
         private void MainForm_Thread_Push_Stop()
@@ -405,6 +516,49 @@ namespace WelriVan
             Monitor_Thread = thread;
             Monitor_Thread.IsBackground = true;
             Monitor_Thread.Start();
+        }
+
+        /// <summary>
+        /// Monitoring thread: camera gone (2), camera back (1), shooting mode or properties changed (0)
+        /// </summary>
+        private unsafe void MainForm_Thread_Monitor_ThreadMain()
+        {
+            sbyte* portName = stackalloc sbyte[256];
+            _CameraFunctions functions;
+            _CameraConfigStatus status;
+            _CameraConfig config;
+            uint oldStatus = 0;
+
+            while (true)
+            {
+                if ((bool)Monitor_ThreadCtrl && this.IsHandleCreated)
+                {
+                    if (Module1.Action_GetModel(portName, 256, &functions) != 0)
+                    {
+                        if (cameraName != null)
+                        {
+                            cameraName = null;
+                            this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, "", 2);
+                        }
+                    }
+                    else if (Module1.Action_GetConfigStatus(&status) == 0 && (cameraName == null || status.now != oldStatus)
+                        && Module1.Action_GetConfig(9, &config) == 0)
+                    {
+                        String mode = new String((sbyte*)config.values.currentValue);
+                        if (cameraName == null)
+                        {
+                            cameraName = new String(portName);
+                            this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, mode, 1);
+                            this.BeginInvoke(new MethodInvoker(delegate { labelCameraName.Text = cameraName; }));
+                        }
+                        oldStatus = status.now;
+                        Monitor_OldModeConfig = Array.IndexOf(new String((sbyte*)config.values.valueList).Split(','), mode);
+                        Buld_status = (mode == "Bulb");
+                        this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, mode, 0);
+                    }
+                }
+                Module1.Sleep(500);
+            }
         }
 
         /// <summary>
@@ -555,7 +709,7 @@ namespace WelriVan
             {
                 try
                 {
-                    this.ReleaseComponents();
+                    this.MainForm_Release();
                 }
                 finally
                 {
