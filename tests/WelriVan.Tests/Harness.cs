@@ -116,12 +116,16 @@ namespace WelriVan.Tests
 
         public string[] CardFiles()
         {
-            return Array.ConvertAll(Directory.GetFiles(Card), Path.GetFileName);
+            string[] files = Array.ConvertAll(Directory.GetFiles(Card), Path.GetFileName);
+            Array.Sort(files, StringComparer.Ordinal);
+            return files;
         }
 
         public string[] SavedFiles()
         {
-            return Directory.Exists(Save) ? Array.ConvertAll(Directory.GetFiles(Save), Path.GetFileName) : new string[0];
+            string[] files = Directory.Exists(Save) ? Array.ConvertAll(Directory.GetFiles(Save), Path.GetFileName) : new string[0];
+            Array.Sort(files, StringComparer.Ordinal);
+            return files;
         }
 
         public unsafe string Current(int property)

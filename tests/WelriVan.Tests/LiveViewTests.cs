@@ -1,0 +1,60 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WelriVan.Tests
+{
+    public class LiveViewTests
+    {
+        [Fact]
+        public void LiveView_ShowsFramesAndClickMovesAFPoint()
+        {
+            using (Harness h = new Harness())
+            {
+                Button lv = h.Get<Button>("buttonCDLv");
+                lv.PerformClick();
+                Assert.Equal("LV Stop", lv.Text);
+                Assert.True(h.Get<Button>("buttonCDNear").Enabled);
+                LiveView view = h.Form.Dlg_LiveView;
+                h.Until(() => view.LV_pictureBox_Image.Image != null);
+                Assert.Equal(new Size(640, 480), view.LV_pictureBox_Image.Image.Size);
+                Assert.Equal(320, Harness.Stub_GetValue("afx"));
+
+                // a click at the left quarter of the shown image moves the AF point there
+                PictureBox box = view.LV_pictureBox_Image;
+                float rate = view.g_LvWindowRate;
+                int x = (int)((box.Width - 640 / rate) / 2 + 160 / rate), y = box.Height / 2;
+                view.LV_PanelLv_Click(box, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                Assert.InRange(Harness.Stub_GetValue("afx"), 150, 170);
+                Assert.InRange(Harness.Stub_GetValue("afy"), 230, 250);
+
+                lv.PerformClick();
+                h.Pump(300);
+                Assert.Null(h.Form.Dlg_LiveView);
+                Assert.Equal("LV Start", lv.Text);
+                Assert.False(h.Get<bool>("LiveView_ThreadCtrl_PHOTO"));
+            }
+        }
+
+        [Fact]
+        public void Movie_StartThenStopLeavesMovieOnCard()
+        {
+            using (Harness h = new Harness())
+            {
+                Button movie = h.Get<Button>("buttonMovie");
+                movie.PerformClick();
+                Assert.Equal("Stop", movie.Text);
+                Assert.False(h.Get<Panel>("verPanelConfig").Enabled);
+                h.Until(() => h.Form.Dlg_LiveView != null && h.Form.Dlg_LiveView.LV_pictureBox_Image.Image != null);
+                h.AnswerDialogs(() => movie.PerformClick());
+                Assert.Empty(h.Messages);
+                Assert.Equal(new[] { "MVI_0001.MOV" }, h.CardFiles());
+                Assert.Equal("Movie Start", movie.Text);
+                Assert.True(h.Get<Panel>("verPanelConfig").Enabled);
+                h.Pump(300);
+                Assert.Null(h.Form.Dlg_LiveView);
+            }
+        }
+    }
+}
