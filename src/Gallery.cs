@@ -63,7 +63,13 @@ namespace WelriVan
 		/// <summary>
 		/// Thumbnail of a camera image (null when the camera has none)
 		/// </summary>
-		public static unsafe Bitmap Gallery_GetThumbnail(String fileName)
+		public static Bitmap Gallery_GetThumbnail(String fileName)
+		{
+			byte[] data = Gallery_GetThumbnailData(fileName);
+			return (data == null) ? null : Gallery_ReadBitmap(data);
+		}
+
+		private static unsafe byte[] Gallery_GetThumbnailData(String fileName)
 		{
 			sbyte* thumb;
 			uint size;
@@ -78,7 +84,7 @@ namespace WelriVan
 			}
 			byte[] data = new byte[size];
 			System.Runtime.InteropServices.Marshal.Copy((IntPtr)thumb, data, 0, (int)size);
-			return Gallery_ReadBitmap(data);
+			return data;
 		}
 
 		private static Bitmap Gallery_ReadBitmap(byte[] data)
@@ -146,13 +152,12 @@ namespace WelriVan
 			String cache = Delegate_ThumbPicPath() + Delegate_CameraName() + "_" + Gallery_GetPicName(file) + ".jpg";
 			if (!File.Exists(cache))
 			{
-				Bitmap thumb = Gallery_GetThumbnail(file);
-				if (thumb == null)
+				byte[] data = Gallery_GetThumbnailData(file);
+				if (data == null)
 				{
 					return null;
 				}
-				thumb.Save(cache, System.Drawing.Imaging.ImageFormat.Jpeg);
-				return thumb;
+				File.WriteAllBytes(cache, data);
 			}
 			return Gallery_ReadBitmap(File.ReadAllBytes(cache));
 		}

@@ -31,7 +31,6 @@
 
 typedef struct { char *paramName, *displayName, *type, *defaultValue, *error; unsigned readonlymode;
                  char *currentValue, *valueList; } CameraConfig;
-typedef struct { unsigned now, max; } CameraConfigStatus;
 typedef struct { unsigned type; char *data; unsigned length; } CameraEvent;
 typedef struct { unsigned cameraType, VendorRemote, liveViewZoom, fileIO, fileCtrl, firmupdate, bulbmode, peripheral; } CameraFunctions;
 typedef struct { unsigned frams, x1, x2, y1, y2; } CameraFocus;
@@ -45,7 +44,7 @@ static const char *prop_names[NPROP] = { "moviemode", "aperture", "shutterspeed"
 static struct {
     char desc[1024], card[1024], sample[1024];
     struct timespec mtime; off_t size;
-    int loaded, power, vendor, gen;
+    int loaded, power, vendor;
     char model[128];
     double firmware;
     int has[NPROP];
@@ -120,7 +119,6 @@ static int load(void)
     }
     fclose(f);
     S.loaded = 1;
-    S.gen++;
     return 0;
 }
 
@@ -314,19 +312,6 @@ int Action_GetVendor(void)
     return v;
 }
 
-/* now: the camera state's change count; max: how many properties the camera has */
-int Action_GetConfigStatus(CameraConfigStatus *p_item)
-{
-    pthread_mutex_lock(&lock);
-    int ok = camera_on();
-    p_item->now = S.gen;
-    p_item->max = 0;
-    for (int i = 0; i < NPROP; i++)
-        p_item->max += S.has[i];
-    pthread_mutex_unlock(&lock);
-    return ok ? 0 : 1;
-}
-
 int Action_GetConfig(unsigned paramNumber, CameraConfig *cfg)
 {
     pthread_mutex_lock(&lock);
@@ -359,7 +344,6 @@ int Action_SetConfig(unsigned paramSetNumber, CameraConfig *cfg)
         for (tok = strtok_r(list, ",", &save); tok; tok = strtok_r(NULL, ",", &save))
             if (strcmp(tok, cfg->currentValue) == 0) {
                 snprintf(S.cur[paramSetNumber], 64, "%s", tok);
-                S.gen++;
                 ret = 0;
             }
     }
@@ -423,6 +407,7 @@ int Action_CaptureImage(unsigned f_waitForCaptureDone, char *p_ImageFile, unsign
     pthread_mutex_lock(&lock);
     int ret = camera_on() ? shoot("IMG", NULL, p_ImageFile, f_imageFileBufSize) : 1;
     pthread_mutex_unlock(&lock);
+    if (f_waitForCaptureDone) usleep(300000);
     return ret;
 }
 

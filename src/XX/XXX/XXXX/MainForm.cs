@@ -519,15 +519,13 @@ namespace WelriVan
         }
 
         /// <summary>
-        /// Monitoring thread: camera gone (2), camera back (1), shooting mode or properties changed (0)
+        /// Monitoring thread: camera gone (2), camera back (1), shooting mode shown (0)
         /// </summary>
         private unsafe void MainForm_Thread_Monitor_ThreadMain()
         {
             sbyte* portName = stackalloc sbyte[256];
             _CameraFunctions functions;
-            _CameraConfigStatus status;
             _CameraConfig config;
-            uint oldStatus = 0;
 
             while (true)
             {
@@ -541,8 +539,7 @@ namespace WelriVan
                             this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, "", 2);
                         }
                     }
-                    else if (Module1.Action_GetConfigStatus(&status) == 0 && (cameraName == null || status.now != oldStatus)
-                        && Module1.Action_GetConfig(9, &config) == 0)
+                    else if (Module1.Action_GetConfig(9, &config) == 0)
                     {
                         String mode = new String((sbyte*)config.values.currentValue);
                         if (cameraName == null)
@@ -551,13 +548,12 @@ namespace WelriVan
                             this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, mode, 1);
                             this.BeginInvoke(new MethodInvoker(delegate { labelCameraName.Text = cameraName; }));
                         }
-                        oldStatus = status.now;
                         Monitor_OldModeConfig = Array.IndexOf(new String((sbyte*)config.values.valueList).Split(','), mode);
                         Buld_status = (mode == "Bulb");
                         this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, mode, 0);
                     }
                 }
-                Module1.Sleep(500);
+                Module1.Sleep(1000);
             }
         }
 
