@@ -184,7 +184,7 @@ namespace WelriVan
 		}
 		private void StopProgressBarThread()
 		{
-			this.myProgressBar.Close();
+			this.myProgressBar.Invoke(new MethodInvoker(delegate { this.myProgressBar.DialogResult = DialogResult.Cancel; }));
 			this.Network_Thread = null;
 		}
 		private unsafe void NetWork_Btn_Connect_Click(object sender, EventArgs e)

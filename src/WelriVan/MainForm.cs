@@ -859,7 +859,8 @@ namespace WelriVan
 		void MainForm_ConfigPanel_Detail_DBClick(object sender, MouseEventArgs e)
 		{
 		    MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainFrom();
-		    this.verPanelConfig.BringToFront();
+		    this.verPanelConfig.Show();
+		    this.verPanelConfigDetail.Hide();
 		}
 		
 		string MainForm_ConfigPanel_Detail_GetSelectedItemValue()

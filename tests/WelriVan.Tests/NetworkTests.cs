@@ -33,7 +33,9 @@ namespace WelriVan.Tests
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
 
                 Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true).SetValue("Network_Studio", "studio456");
-                Harness.Call(items[1], "NetWork_Btn_Connect_Click", items[1].btn_Connect, EventArgs.Empty);
+                NetWorkItem studio = items[1];
+                Harness.Call(studio, "NetWork_Btn_Connect_Click", studio.btn_Connect, EventArgs.Empty);
+                h.Until(() => !Harness.Get<Form>(studio, "myProgressBar").Visible);
                 items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
                 Assert.Equal("Disconnect", items[1].btn_Connect.Text);
                 Assert.Equal("Connect", items[0].btn_Connect.Text);
