@@ -304,7 +304,12 @@ namespace WelriVan
             {
                 this.Text = String.Format("LiveView  {0:d}:{1:d2}", videoSec / 60, videoSec % 60);
             }
+            Image previous = LV_pictureBox_Image.Image;
             LV_pictureBox_Image.Image = frame;
+            if (previous != null)
+            {
+                previous.Dispose();
+            }
             LV_EnablePic(true);
         }
 
