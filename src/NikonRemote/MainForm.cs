@@ -387,7 +387,7 @@ namespace WelriVan
                 this.buttonCDCapture.Text = this.rm.GetString("MF_TAB_CAP_DEF_CAP_BTN");
                 this.MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_CAP);
             }
-            else if (drive != null && drive.Contains("Continuous"))
+            else if (drive != null && drive.IndexOf("continuous", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 if (this.Dlg_Setting.checkBoxS1AutoFocus.Checked)
                 {
