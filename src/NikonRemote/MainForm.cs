@@ -378,8 +378,6 @@ namespace WelriVan
 
         private void MainForm_buttonCDCapture_Click(object sender, EventArgs e)
         {
-            string drive = this.MainForm_Common_GetCurrentConfigBtnString(6);
-
             if (this.Continus_status)
             {
                 Module1.Action_StopContinuous();
@@ -387,7 +385,7 @@ namespace WelriVan
                 this.buttonCDCapture.Text = this.rm.GetString("MF_TAB_CAP_DEF_CAP_BTN");
                 this.MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_CAP);
             }
-            else if (drive != null && drive.IndexOf("continuous", StringComparison.OrdinalIgnoreCase) >= 0)
+            else if ((this.MainForm_Common_GetCurrentConfigBtnString(6) ?? "").IndexOf("continuous", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 if (this.Dlg_Setting.checkBoxS1AutoFocus.Checked)
                 {
