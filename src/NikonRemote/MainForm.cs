@@ -430,8 +430,8 @@ namespace WelriVan
             {
                 if ((Module1.Action_VideoModeOn() == 0) && (Module1.Action_StartVideoRecording() == 0))
                 {
-                    this.MainForm_LV_BeginLvThread(0);
                     this.MainForm_Common_SetMainFormStatusAfterStart(false, (int)CANNONCONSTANTS.MODE_CAP_VIDEO);
+                    this.MainForm_LV_BeginLvThread(0);
                     this.buttonMovie.Text = this.rm.GetString("MF_STOP_BTN");
                     this.buttonMovie.Enabled = true;
                 }

@@ -338,6 +338,11 @@ namespace WelriVan
 		    uint nowShot, totalShot, leftSec;
 		
 		    Module1.Action_TimeLapseStatus( &nowShot , &totalShot , &leftSec );
+		    if( 0 == totalShot )
+		    {
+		        // after Stop (the time-lapse is deleted) a tick changes nothing
+		        return;
+		    }
 		    this.BeginInvoke( Delegate_Timer_V_Tick_ChangeStatus , leftSec , nowShot , totalShot );
 		    if( nowShot >= totalShot )
 		    {

@@ -571,9 +571,10 @@ int Action_SetPreviewZoom(unsigned f_ZoomPos)
     return f_ZoomPos <= 1 ? 0 : 1;
 }
 
+/* A camera without movie recording (no moviemode property) refuses it */
 int Action_VideoModeOn(void)
 {
-    int ok = camera_on();
+    int ok = camera_on() && S.has[0];
     if (ok) S.video = 1;
     return ok ? 0 : 1;
 }

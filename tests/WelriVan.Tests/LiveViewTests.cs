@@ -56,5 +56,42 @@ namespace WelriVan.Tests
                 Assert.Null(h.Form.Dlg_LiveView);
             }
         }
+
+        [Fact]
+        public void Movie_WithLiveViewOnRecordsThenPhotoLiveViewGoesOn()
+        {
+            using (Harness h = new Harness())
+            {
+                Button lv = h.Get<Button>("buttonCDLv"), movie = h.Get<Button>("buttonMovie");
+                lv.PerformClick();
+                LiveView view = h.Form.Dlg_LiveView;
+                h.Until(() => view.LV_pictureBox_Image.Image != null);
+                movie.PerformClick();
+                Assert.Equal("Stop", movie.Text);
+                // the video live view runs: the recording time counts in the window's title
+                h.Until(() => view.Text == "LiveView  0:01", 5);
+                h.AnswerDialogs(() => movie.PerformClick());
+                Assert.Empty(h.Messages);
+                Assert.Equal(new[] { "MVI_0001.MOV" }, h.CardFiles());
+                h.Pump(300);
+                Assert.Same(view, h.Form.Dlg_LiveView);
+                Assert.True(h.Get<bool>("LiveView_ThreadCtrl_PHOTO"));
+                Assert.Equal("LV Stop", lv.Text);
+            }
+        }
+
+        [Fact]
+        public void Movie_CameraWithoutMovieModeRefuses()
+        {
+            using (Harness h = new Harness(d => d.Replace("property=moviemode|Off|Off,On\n", "")))
+            {
+                Button movie = h.Get<Button>("buttonMovie");
+                h.AnswerDialogs(() => movie.PerformClick());
+                Assert.Equal(new[] { "The movie could not be saved." }, h.Messages.ToArray());
+                Assert.Equal("Movie Start", movie.Text);
+                Assert.Null(h.Form.Dlg_LiveView);
+                Assert.Empty(h.CardFiles());
+            }
+        }
     }
 }

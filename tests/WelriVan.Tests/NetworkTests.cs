@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -43,6 +44,49 @@ namespace WelriVan.Tests
                 Harness.Call(items[1], "NetWork_Btn_Connect_Click", items[1].btn_Connect, EventArgs.Empty);
                 items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
+                Assert.Equal("studio456", Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
+            }
+        }
+
+        /// <summary>Clicks the network's Connect; each ConnecttoNetwork dialog is answered with the password (Cancel for null).</summary>
+        private static int ConnectAnswering(Harness h, NetWorkItem item, string password)
+        {
+            int asked = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (open is ConnecttoNetwork && open.Visible)
+                    {
+                        asked++;
+                        Harness.Get<TextBox>(open, "textBox_PSW").Text = password ?? "";
+                        open.DialogResult = password == null ? DialogResult.Cancel : DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            h.AnswerDialogs(() => Harness.Call(item, "NetWork_Btn_Connect_Click", item.btn_Connect, EventArgs.Empty));
+            timer.Stop();
+            return asked;
+        }
+
+        [Fact]
+        public void Network_ListedSecuredNetworkAsksForItsPassword()
+        {
+            using (Harness h = new Harness())
+            {
+                Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true).DeleteValue("Network_Studio", false);
+                // Cancel in the dialog changes nothing
+                Assert.Equal(1, ConnectAnswering(h, Items(h)[1], null));
+                NetWorkItem[] items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
+                Assert.Equal("Connect", items[1].btn_Connect.Text);
+                Assert.Null(Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
+
+                Assert.Equal(1, ConnectAnswering(h, items[1], "studio456"));
+                Assert.Empty(h.Messages);
+                items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
+                Assert.Equal("Disconnect", items[1].btn_Connect.Text);
                 Assert.Equal("studio456", Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
             }
         }

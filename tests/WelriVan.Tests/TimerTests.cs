@@ -31,6 +31,29 @@ namespace WelriVan.Tests
         }
 
         [Fact]
+        public void TimeLapse_StopBetweenTicksEndsIt()
+        {
+            using (Harness h = new Harness())
+            {
+                Label label = h.Get<Label>("labelCTStatus");
+                h.Get<NumericUpDown>("numericCTNumber").Value = 5;
+                h.Get<ComboBox>("comboBoxCTISec").SelectedIndex = 1;
+                h.Get<ComboBox>("comboBoxCTSSec").SelectedIndex = 3;
+                string chosen = label.Text;
+                Button start = h.Get<Button>("btnCTStart");
+                start.PerformClick();
+                // Stop half a second after a tick: the next tick comes while Stop waits for the timer
+                h.Until(() => label.Text != chosen);
+                h.Pump(600);
+                start.PerformClick();
+                h.Pump(1500);
+                Assert.Equal("Start", start.Text);
+                Assert.Equal(chosen, label.Text);
+                Assert.Empty(h.CardFiles());
+            }
+        }
+
+        [Fact]
         public void Bulb_EndsByItselfAndLeavesTheShot()
         {
             using (Harness h = new Harness())
