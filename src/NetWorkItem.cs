@@ -196,20 +196,21 @@ namespace WelriVan
 			this.operationType = (this.btn_Connect.Text == this.rm.GetString("NW_ITEM_DISCONNECT")) ? 1 : 0;
 			if (this.operationType == 0)
 			{
-				// a listed secured network with no remembered password asks for it as the other network does
+				// a listed secured network with no remembered password asks for it, as the other network does
 				if (this.NeedUserSet || (security != 0 && string.IsNullOrEmpty(this.GetNetworkPassword())))
 				{
 					ConnecttoNetwork connecttoNetwork = new ConnecttoNetwork(this.s_lanFontName);
+					if (!this.NeedUserSet)
+					{
+						connecttoNetwork.SetNetwork(this.ssidStr, security);
+					}
 					if (connecttoNetwork.ShowDialog() != DialogResult.OK)
 					{
 						return;
 					}
+					this.ssidStr = connecttoNetwork.GetSsid();
 					this.pwdStr = connecttoNetwork.GetPassword();
-					if (this.NeedUserSet)
-					{
-						this.ssidStr = connecttoNetwork.GetSsid();
-						security = connecttoNetwork.GetSecurityType();
-					}
+					security = connecttoNetwork.GetSecurityType();
 				}
 				else
 				{

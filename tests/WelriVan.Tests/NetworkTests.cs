@@ -57,7 +57,7 @@ namespace WelriVan.Tests
             {
                 foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (open is ConnecttoNetwork && open.Visible)
+                    if (open is ConnecttoNetwork && open.Visible && open.DialogResult == DialogResult.None)
                     {
                         asked++;
                         Harness.Get<TextBox>(open, "textBox_PSW").Text = password ?? "";

@@ -38,7 +38,7 @@ namespace WelriVan.Tests
                 Label label = h.Get<Label>("labelCTStatus");
                 h.Get<NumericUpDown>("numericCTNumber").Value = 5;
                 h.Get<ComboBox>("comboBoxCTISec").SelectedIndex = 1;
-                h.Get<ComboBox>("comboBoxCTSSec").SelectedIndex = 3;
+                h.Get<ComboBox>("comboBoxCTSSec").SelectedIndex = 5;
                 string chosen = label.Text;
                 Button start = h.Get<Button>("btnCTStart");
                 start.PerformClick();

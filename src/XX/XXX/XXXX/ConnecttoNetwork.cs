@@ -295,6 +295,12 @@ namespace WelriVan
 			return (this.comboBox_Security.SelectedIndex);
 		}
 
+		public void SetNetwork(String ssid, Int32 securityType)
+		{
+			this.textBox_SSID.Text = ssid;
+			this.comboBox_Security.SelectedIndex = securityType;
+		}
+
 		private void checkBox_ShowPassword_CheckChanged(Object sender, EventArgs e)
 		{
 			if (this.checkBox_ShowPassword.Checked == true)
