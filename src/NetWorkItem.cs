@@ -196,8 +196,9 @@ namespace WelriVan
 			this.operationType = (this.btn_Connect.Text == this.rm.GetString("NW_ITEM_DISCONNECT")) ? 1 : 0;
 			if (this.operationType == 0)
 			{
+				this.pwdStr = this.GetNetworkPassword() ?? "";
 				// a listed secured network with no remembered password asks for it, as the other network does
-				if (this.NeedUserSet || (security != 0 && string.IsNullOrEmpty(this.GetNetworkPassword())))
+				if (this.NeedUserSet || (security != 0 && this.pwdStr == ""))
 				{
 					ConnecttoNetwork connecttoNetwork = new ConnecttoNetwork(this.s_lanFontName);
 					if (!this.NeedUserSet)
@@ -211,10 +212,6 @@ namespace WelriVan
 					this.ssidStr = connecttoNetwork.GetSsid();
 					this.pwdStr = connecttoNetwork.GetPassword();
 					security = connecttoNetwork.GetSecurityType();
-				}
-				else
-				{
-					this.pwdStr = this.GetNetworkPassword() ?? "";
 				}
 			}
 			this.disableNetwork(false);

@@ -20,6 +20,7 @@ namespace WelriVan.Tests
         public readonly string Dir, Card, Description, Save;
         public readonly MainForm Form;
         public readonly List<string> Messages = new List<string>();
+        public int PasswordDialogs;
 
         [DllImport("welrivan")]
         public static extern int Stub_GetValue(string name);
@@ -81,8 +82,11 @@ namespace WelriVan.Tests
             Until(() => DateTime.Now >= end);
         }
 
-        /// <summary>Runs the action; each MyMessageBox it shows is answered with OK and its text kept in Messages.</summary>
-        public void AnswerDialogs(Action action)
+        /// <summary>
+        /// Runs the action; each MyMessageBox it shows is answered with OK and its text kept in Messages, each
+        /// ConnecttoNetwork with the password (Cancel for null) and counted in PasswordDialogs.
+        /// </summary>
+        public void AnswerDialogs(Action action, string password = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
@@ -93,6 +97,12 @@ namespace WelriVan.Tests
                     {
                         Messages.Add(Get<Label>(open, "label_message").Text);
                         open.DialogResult = DialogResult.OK;
+                    }
+                    else if (open is ConnecttoNetwork && open.Visible && open.DialogResult == DialogResult.None)
+                    {
+                        PasswordDialogs++;
+                        Get<TextBox>(open, "textBox_PSW").Text = password ?? "";
+                        open.DialogResult = password == null ? DialogResult.Cancel : DialogResult.OK;
                     }
                 }
             };

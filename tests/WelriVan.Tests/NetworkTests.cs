@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -48,27 +47,12 @@ namespace WelriVan.Tests
             }
         }
 
-        /// <summary>Clicks the network's Connect; each ConnecttoNetwork dialog is answered with the password (Cancel for null).</summary>
+        /// <summary>Clicks the network's Connect, answering its dialogs; the number of password dialogs it showed.</summary>
         private static int ConnectAnswering(Harness h, NetWorkItem item, string password)
         {
-            int asked = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
-                {
-                    if (open is ConnecttoNetwork && open.Visible && open.DialogResult == DialogResult.None)
-                    {
-                        asked++;
-                        Harness.Get<TextBox>(open, "textBox_PSW").Text = password ?? "";
-                        open.DialogResult = password == null ? DialogResult.Cancel : DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            h.AnswerDialogs(() => Harness.Call(item, "NetWork_Btn_Connect_Click", item.btn_Connect, EventArgs.Empty));
-            timer.Stop();
-            return asked;
+            int before = h.PasswordDialogs;
+            h.AnswerDialogs(() => Harness.Call(item, "NetWork_Btn_Connect_Click", item.btn_Connect, EventArgs.Empty), password);
+            return h.PasswordDialogs - before;
         }
 
         [Fact]
