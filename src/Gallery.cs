@@ -92,8 +92,9 @@ namespace WelriVan
 			try
 			{
 				using (MemoryStream stream = new MemoryStream(data))
+				using (Image image = Image.FromStream(stream))
 				{
-					return new Bitmap(Image.FromStream(stream));
+					return new Bitmap(image);
 				}
 			}
 			catch (Exception)

@@ -208,10 +208,13 @@ namespace WelriVan
         /// </summary>
         internal static void InitializeRegistry()
         {
-            if (Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote") == null)
+            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote");
+            if (regKey == null)
             {
-                Registry.CurrentUser.CreateSubKey("SOFTWARE\\CASE Remote").SetValue("Image Save Path", "Default", RegistryValueKind.String);
+                regKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\CASE Remote");
+                regKey.SetValue("Image Save Path", "Default", RegistryValueKind.String);
             }
+            regKey.Close();
         }
 
         [STAThread]

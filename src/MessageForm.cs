@@ -84,7 +84,11 @@ namespace WelriVan
 		private String MessageForm_GetTargetName(String savePath, String fileName)
 		{
 			String target = savePath + fileName;
-			String unique = (String)Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Apply Unique File Naming");
+			String unique;
+			using (RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote"))
+			{
+				unique = (String)regKey.GetValue("Apply Unique File Naming");
+			}
 			int n = 1;
 
 			if (unique != "true")

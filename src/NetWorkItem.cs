@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -178,12 +179,18 @@ namespace WelriVan
 		private void StratProgressBarThread()
 		{
 			ThreadStart start = new ThreadStart(this.ShowProgressBar);
+			this.myProgressBar = null;
 			this.Network_Thread = new Thread(start);
 			this.Network_Thread.IsBackground = true;
 			this.Network_Thread.Start();
 		}
 		private void StopProgressBarThread()
 		{
+			// the box may answer before the thread has shown the dialog
+			while (this.myProgressBar == null || !this.myProgressBar.IsHandleCreated)
+			{
+				Thread.Sleep(10);
+			}
 			this.myProgressBar.Invoke(new MethodInvoker(delegate { this.myProgressBar.DialogResult = DialogResult.Cancel; }));
 			this.Network_Thread = null;
 		}
@@ -255,8 +262,9 @@ namespace WelriVan
 			{
 				registryKey = null;
 				registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
-				result = (string)registryKey.GetValue(text);
+				byte[] protectedPassword = registryKey.GetValue(text) as byte[];
 				registryKey.Close();
+				result = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(protectedPassword, null, DataProtectionScope.CurrentUser));
 			}
 			catch (Exception)
 			{
@@ -270,7 +278,7 @@ namespace WelriVan
 			{
 				RegistryKey registryKey = null;
 				registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
-				registryKey.SetValue(name, pwd, RegistryValueKind.String);
+				registryKey.SetValue(name, ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(pwd), null, DataProtectionScope.CurrentUser), RegistryValueKind.Binary);
 				registryKey.Close();
 			}
 			catch (Exception)

@@ -111,6 +111,7 @@ namespace WelriVan
 			PaintEventArgs paintEventArgs = new PaintEventArgs(pnl.CreateGraphics(), clientRectangle);
 			Rectangle clipRectangle = paintEventArgs.ClipRectangle;
 			ControlPaint.DrawBorder(paintEventArgs.Graphics, clipRectangle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle);
+			paintEventArgs.Graphics.Dispose();
 		}
 		public void InitializeComponent()
 		{
@@ -135,7 +136,7 @@ namespace WelriVan
 		private void SetConnectedItemStatus(NetWorkItem item, string itemName, sbyte Encryption, sbyte Power)
 		{
 			this.ItemSetting(item, itemName, Encryption, Power);
-			item.label_status.Text = this.rm.GetString("NW_ITEM_CONNECT");
+			item.label_status.Text = this.rm.GetString("NW_ITEM_CONNECTED");
 			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_DISCONNECT");
 		}
 		private void DisableAllItems([MarshalAs(UnmanagedType.U1)] bool status)
@@ -179,6 +180,13 @@ namespace WelriVan
 		private void InitialNetwork()
 		{
 			base.Controls.Clear();
+			if (this.panelList != null)
+			{
+				foreach (Panel panel in this.panelList)
+				{
+					panel.Dispose();
+				}
+			}
 			this.panelIndex = 0;
 			this.panelList = null;
 			this.networkItemList = null;

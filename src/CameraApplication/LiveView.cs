@@ -253,13 +253,13 @@ namespace WelriVan
             if (magnification == LvMagnification_Normal)
             { 
                 LV_subView_picture.Visible = false;
-                LV_pictureBox_increase.BackgroundImage = (Image)LV_btn_increase_Up.BackgroundImage.Clone();
+                LV_pictureBox_increase.BackgroundImage = LV_btn_increase_Up.BackgroundImage;
             }
             else
             {
                 LV_SetSubImageView();
                 LV_subView_picture.Visible = true;
-                LV_pictureBox_increase.BackgroundImage = (Image)LV_btn_increase_Down.BackgroundImage.Clone();
+                LV_pictureBox_increase.BackgroundImage = LV_btn_increase_Down.BackgroundImage;
             }
 
             Module1.Action_SetPreviewZoom(magnification);
@@ -288,17 +288,23 @@ namespace WelriVan
                 Color color = setting.radioButtonSGRed.Checked ? Color.Red : setting.radioButtonSGGray.Checked ? Color.Gray
                     : setting.radioButtonSGWhite.Checked ? Color.White : Color.Black;
                 using (Graphics g = Graphics.FromImage(frame))
+                using (Pen pen = new Pen(color))
                 {
                     for (int i = 1; i < 3; i++)
                     {
-                        g.DrawLine(new Pen(color), frame.Width * i / 3, 0, frame.Width * i / 3, frame.Height);
-                        g.DrawLine(new Pen(color), 0, frame.Height * i / 3, frame.Width, frame.Height * i / 3);
+                        g.DrawLine(pen, frame.Width * i / 3, 0, frame.Width * i / 3, frame.Height);
+                        g.DrawLine(pen, 0, frame.Height * i / 3, frame.Width, frame.Height * i / 3);
                     }
                 }
             }
             if (magnification == LvMagnification_Zoom5X)
             {
+                Image previousThumbnail = LV_subView_picture.Image;
                 LV_subView_picture.Image = GetThumbnail(frame, LV_subView_picture.Height, LV_subView_picture.Width);
+                if (previousThumbnail != null)
+                {
+                    previousThumbnail.Dispose();
+                }
             }
             if (videoSec >= 0)
             {
@@ -386,11 +392,12 @@ namespace WelriVan
 
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                RectangleF recDest = new RectangleF(0, 0, b.Width, b.Height);
-                RectangleF recSource = new RectangleF(b.Width / 2, b.Height / 2, b.Width, b.Height);
+                RectangleF recDest = new RectangleF(0, 0, sW, sH);
+                RectangleF recSource = new RectangleF(0, 0, b.Width, b.Height);
 
                 GraphicsUnit units = GraphicsUnit.Pixel;
                 g.DrawImage(imgSource, recDest, recSource, GraphicsUnit.Pixel);
+                g.Dispose();
                 return outBmp;
             }
             catch (System.Exception)

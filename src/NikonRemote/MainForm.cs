@@ -338,32 +338,32 @@ namespace WelriVan
                 switch (this.CurSelectIndex)
                 {
                     case 0:
-                        bitmap = (Bitmap)this.btnTabTimeLapse.BackgroundImage.Clone();
+                        bitmap = (Bitmap)this.btnTabTimeLapse.BackgroundImage;
                         btnTabTimeLapse.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelTimeLapse.Visible = false;
                         break;
                     case 1:
-                        bitmap = (Bitmap)this.btnTabBulb.BackgroundImage.Clone();
+                        bitmap = (Bitmap)this.btnTabBulb.BackgroundImage;
                         btnTabBulb.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelBulb.Visible = false;                        
                         break;
                     case 2:
-                        bitmap = (Bitmap)this.btnTabFocusStack.BackgroundImage.Clone();
+                        bitmap = (Bitmap)this.btnTabFocusStack.BackgroundImage;
                         btnTabFocusStack.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelFocusStacking.Visible = false;
                         break;
                     case 3:
-                        bitmap = (Bitmap)btnTabHDR.BackgroundImage.Clone();                        
+                        bitmap = (Bitmap)btnTabHDR.BackgroundImage;                        
                         btnTabHDR.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelHDR.Visible = false;
                         break;
                     case 4:
-                        bitmap = (Bitmap)btnTabBarcketing.BackgroundImage.Clone();
+                        bitmap = (Bitmap)btnTabBarcketing.BackgroundImage;
                         btnTabBarcketing.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelBarcketing.Visible = false;
                         break;
                     default:
-                        bitmap = (Bitmap)selectButton.BackgroundImage.Clone();
+                        bitmap = (Bitmap)selectButton.BackgroundImage;
                         break;
                 }
                 selectButton.BackgroundImage = bitmap;

@@ -387,8 +387,8 @@ namespace WelriVan
 		            this.btnCTStart.Text = rm.GetString("MF_TAB_CAP_TL_STOP");
 		            Delegate_Timer_V_Tick_ChangeStatus = new Delegate_Timer_Tick_ChangeStatus( MainForm_Timer_Tick_ChangeStatus );
 		            MainForm_Timelaps_startTimer();
+		            MainForm_Common_SetMainFormStatusAfterStart( false , (int)CANNONCONSTANTS.MODE_COMMONTAB );
 		        }
-		        MainForm_Common_SetMainFormStatusAfterStart( false , (int)CANNONCONSTANTS.MODE_COMMONTAB );
 		    }
 		    else
 		    {
@@ -730,8 +730,9 @@ namespace WelriVan
 		    try
 		    {
 		        using( System.IO.UnmanagedMemoryStream stream = new System.IO.UnmanagedMemoryStream( (byte*)image , size ) )
+		        using( Image decoded = Image.FromStream( stream ) )
 		        {
-		            LiveView_IMG = new Bitmap( Image.FromStream( stream ) );
+		            LiveView_IMG = new Bitmap( decoded );
 		        }
 		    }
 		    catch( ArgumentException )
@@ -741,8 +742,9 @@ namespace WelriVan
 		    if( afFrame != Rectangle.Empty )
 		    {
 		        using( Graphics g = Graphics.FromImage( LiveView_IMG ) )
+		        using( Pen pen = new Pen( Color.Red , 2 ) )
 		        {
-		            g.DrawRectangle( new Pen( Color.Red , 2 ) , afFrame );
+		            g.DrawRectangle( pen , afFrame );
 		        }
 		    }
 		    if( null != liveView && liveView.IsHandleCreated )

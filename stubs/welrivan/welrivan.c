@@ -748,7 +748,7 @@ int Action_ConnectToAP(char *p_BSSID, char f_security, char *p_ssid)
             if (ret == 0) S.connected = i;
         }
     pthread_mutex_unlock(&lock);
-    sleep(1);
+    if (ret != 1) sleep(1); /* a network the box does not see is refused at once */
     return ret;
 }
 

@@ -38,6 +38,32 @@ namespace WelriVan.Tests
         }
 
         [Fact]
+        public void LiveView_ZoomOverviewShowsTheWholeFrame()
+        {
+            using (Harness h = new Harness())
+            {
+                // a frame green in its top-left quarter, blue elsewhere
+                using (Bitmap card = new Bitmap(640, 480))
+                using (Graphics g = Graphics.FromImage(card))
+                {
+                    g.Clear(Color.Blue);
+                    g.FillRectangle(Brushes.Lime, 0, 0, 320, 240);
+                    card.Save(System.IO.Path.Combine(h.Card, "IMG_0001.JPG"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                h.Get<Button>("buttonCDLv").PerformClick();
+                LiveView view = h.Form.Dlg_LiveView;
+                h.Until(() => view.LV_pictureBox_Image.Image != null);
+                Harness.Get<Button>(view, "LV_pictureBox_increase").PerformClick();
+                PictureBox overview = Harness.Get<PictureBox>(view, "LV_subView_picture");
+                h.Until(() => overview.Image != null);
+                Bitmap shown = (Bitmap)overview.Image;
+                Color topLeft = shown.GetPixel(shown.Width / 4, shown.Height / 4), bottomRight = shown.GetPixel(shown.Width * 3 / 4, shown.Height * 3 / 4);
+                Assert.True(topLeft.G > 150 && topLeft.B < 100, topLeft.ToString());
+                Assert.True(bottomRight.B > 150 && bottomRight.G < 100, bottomRight.ToString());
+            }
+        }
+
+        [Fact]
         public void Movie_StartThenStopLeavesMovieOnCard()
         {
             using (Harness h = new Harness())

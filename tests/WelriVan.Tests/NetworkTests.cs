@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -14,6 +16,18 @@ namespace WelriVan.Tests
             return Harness.Get<NetWorkItem[]>(network, "networkItemList");
         }
 
+        /// <summary>Stores a remembered password as the program does: protected for the user, not as text.</summary>
+        private static void Remember(string ssid, string password)
+        {
+            Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true).SetValue("Network_" + ssid, ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string Remembered(string ssid)
+        {
+            byte[] stored = (byte[])Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_" + ssid);
+            return stored == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(stored, null, DataProtectionScope.CurrentUser));
+        }
+
         [Fact]
         public void Network_ListsConnectsAndRefusesAWrongPassword()
         {
@@ -25,14 +39,19 @@ namespace WelriVan.Tests
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
                 Assert.NotNull(items[0].pictureBox_Wifi.Image);
 
+                // a network the box does not see is refused at once: a message, while the progress dialog comes up
+                h.AnswerDialogs(() => Harness.Call(items[2], "NetWork_Btn_Connect_Click", items[2].btn_Connect, EventArgs.Empty), "secret");
+                Assert.Equal(new[] { "Could not connect to the network. Check the password." }, h.Messages.ToArray());
+                h.Messages.Clear();
+
                 // a wrong stored password: a message, and the network stays unconnected
-                Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true).SetValue("Network_Studio", "wrong");
+                Remember("Studio", "wrong");
                 h.AnswerDialogs(() => Harness.Call(items[1], "NetWork_Btn_Connect_Click", items[1].btn_Connect, EventArgs.Empty));
                 Assert.Equal(new[] { "Could not connect to the network. Check the password." }, h.Messages.ToArray());
                 items = Items(h);
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
 
-                Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true).SetValue("Network_Studio", "studio456");
+                Remember("Studio", "studio456");
                 NetWorkItem studio = items[1];
                 Harness.Call(studio, "NetWork_Btn_Connect_Click", studio.btn_Connect, EventArgs.Empty);
                 h.Until(() => !Harness.Get<Form>(studio, "myProgressBar").Visible);
@@ -43,7 +62,7 @@ namespace WelriVan.Tests
                 Harness.Call(items[1], "NetWork_Btn_Connect_Click", items[1].btn_Connect, EventArgs.Empty);
                 items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
-                Assert.Equal("studio456", Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
+                Assert.Equal("studio456", Remembered("Studio"));
             }
         }
 
@@ -65,13 +84,13 @@ namespace WelriVan.Tests
                 Assert.Equal(1, ConnectAnswering(h, Items(h)[1], null));
                 NetWorkItem[] items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
                 Assert.Equal("Connect", items[1].btn_Connect.Text);
-                Assert.Null(Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
+                Assert.Null(Remembered("Studio"));
 
                 Assert.Equal(1, ConnectAnswering(h, items[1], "studio456"));
                 Assert.Empty(h.Messages);
                 items = Harness.Get<NetWorkItem[]>(h.Get<Network>("myNetWork"), "networkItemList");
                 Assert.Equal("Disconnect", items[1].btn_Connect.Text);
-                Assert.Equal("studio456", Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote").GetValue("Network_Studio"));
+                Assert.Equal("studio456", Remembered("Studio"));
             }
         }
     }

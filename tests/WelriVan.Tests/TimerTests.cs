@@ -31,6 +31,22 @@ namespace WelriVan.Tests
         }
 
         [Fact]
+        public void TimeLapse_RefusedByTheBoxLeavesTheWindowFree()
+        {
+            using (Harness h = new Harness())
+            {
+                // the box runs a time-lapse already, so it refuses another
+                Assert.Equal(0, Module1.Action_TimeLapseAdd(60, 1, 0, 0));
+                Button start = h.Get<Button>("btnCTStart");
+                start.PerformClick();
+                Module1.Action_TimeLapseDelete();
+                Assert.Equal("Start", start.Text);
+                Assert.True(h.Get<Panel>("verPanelConfig").Enabled);
+                Assert.True(h.Get<Panel>("verPanelBottom").Enabled);
+            }
+        }
+
+        [Fact]
         public void TimeLapse_StopBetweenTicksEndsIt()
         {
             using (Harness h = new Harness())

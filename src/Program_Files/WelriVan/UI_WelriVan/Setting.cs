@@ -1095,7 +1095,7 @@ namespace WelriVan
             }
             else
             {
-                value = "fasle";
+                value = "false";
             }
             try
             {
@@ -1116,7 +1116,7 @@ namespace WelriVan
             }
             else
             {
-                value = "fasle";
+                value = "false";
             }
             try
             {
@@ -1309,7 +1309,7 @@ namespace WelriVan
                     this.radioButtonSFBlue.Checked = true;
                 }
                 data = (String)regKey.GetValue("Image Save Path");
-                if (data != null && data.Equals("Default"))
+                if (data == null || data.Equals("Default"))
                 {
                     imgSavePath = System.Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
                 }

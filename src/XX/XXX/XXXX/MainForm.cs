@@ -192,7 +192,7 @@ namespace WelriVan
 
             while (nCount6 <= lengthA - lengthTarget)
             {
-                if (lengthTarget > 0 && *target == *(sbyte*)(nCount6 + a))
+                if (lengthTarget > 0 && MainForm_Common_CharSetEqual(a + nCount6, target, lengthTarget))
                 {
                     return true;
                 }
