@@ -12,10 +12,10 @@ namespace WelriVan
 
     public delegate void Delegate_Feature_Focus_ChangeCFStatus(Int32 num1, Int32 num2);
     public delegate void Delegate_Feature_Focus_UpdateMainForm([MarshalAs(UnmanagedType.U1)] Boolean lvStat);
-    public delegate void Delegate_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOpention);
+    public delegate void Delegate_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOption);
     public delegate void Delegate_Feature_HDR_UpdateMainForm();
-    public delegate void Delegate_Feature_Barcket_ChangeCPStatus(Int32 num, String strProperty, String strOpention);
-    public delegate void Delegate_Feature_Barcket_UpdateMainForm();
+    public delegate void Delegate_Feature_Bracket_ChangeCPStatus(Int32 num, String strProperty, String strOption);
+    public delegate void Delegate_Feature_Bracket_UpdateMainForm();
     public delegate void Delegate_Timer_Tick_ChangeStatus(uint leftSec, uint curNum, uint totalNum);
     public delegate void Delegate_Gallery_UpdatePanel();
     public delegate void Delegate_Thread_Monitor_ChangeTab(String ModeInfo, Int32 mode);
@@ -37,7 +37,7 @@ namespace WelriVan
     public enum ENUM_TAB
     {
         TAB_WBA = 4,
-        TAB_BARCK = 6
+        TAB_BRACK = 6
     }
 
     /// <summary>

@@ -145,7 +145,7 @@ namespace WelriVan
             this.LV_pictureBox_decrease.TabIndex = 2;
             this.LV_pictureBox_decrease.UseVisualStyleBackColor = true;
             this.LV_pictureBox_decrease.Visible = false;
-            this.LV_pictureBox_decrease.Click += new System.EventHandler(this.LV_DecreaseImage);
+            this.LV_pictureBox_decrease.Click += new System.EventHandler(this.LV_ToggleGrid);
             // 
             // LV_subView_picture
             // 
@@ -265,7 +265,7 @@ namespace WelriVan
             Module1.Action_SetPreviewZoom(magnification);
         }
 
-        private void LV_DecreaseImage(object sender, EventArgs e)
+        private void LV_ToggleGrid(object sender, EventArgs e)
         {
             gridOpenFlag = gridOpenFlag ? false : true;
         }

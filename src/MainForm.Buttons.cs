@@ -37,13 +37,13 @@ namespace WelriVan
             this.btnTabTimeLapse.Text = this.rm.GetString("MF_TAB_CAP_TL_BTN");
             this.btnTabFocusStack.Text = this.rm.GetString("MF_TAB_CAP_FS_BTN");
             this.btnTabHDR.Text = this.rm.GetString("MF_TAB_CAP_HDR_BTN");
-            this.btnTabBarcketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_BTN");
+            this.btnTabBracketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_BTN");
 
             this.labelBulb.Text = this.rm.GetString("MF_TAB_CAP_BULB_TITLE");
             this.labelTimeLapse.Text = this.rm.GetString("MF_TAB_CAP_TL_BTN");
             this.labelFocusStacking.Text = this.rm.GetString("MF_TAB_CAP_FS_TITLE");
             this.labelHDR.Text = this.rm.GetString("MF_TAB_CAP_HDR_TITLE");
-            this.labelBarcketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_TITLE");
+            this.labelBracketing.Text = this.rm.GetString("MF_TAB_CAP_BAR_TITLE");
             
             this.labelCameraName.Text = this.rm.GetString("MF_TAB_CAP_CAM_UNKOWN");
             this.labelCM.Text = this.rm.GetString("MF_TAB_CAP_MODE_UNKOWN");
@@ -65,11 +65,11 @@ namespace WelriVan
             this.buttonNetwork.Text = this.rm.GetString("MF_BTN_NETWORK");
 
             this.buttonShutterSpeed.Text = this.rm.GetString("MF_TAB_CAP_PROP_SHUTTER");
-            this.buttonApertune.Text = this.rm.GetString("MF_TAB_CAP_PROP_APERTUNE");
+            this.buttonAperture.Text = this.rm.GetString("MF_TAB_CAP_PROP_APERTUNE");
             this.buttonISO.Text = this.rm.GetString("MF_TAB_CAP_PROP_ISO");
             this.buttonExposure.Text = this.rm.GetString("MF_TAB_CAP_PROP_EXP_COMP");
             this.buttonWhiteBalance.Text = this.rm.GetString("MF_TAB_CAP_PROP_WB");
-            this.buttonDirveMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_DRIVE");
+            this.buttonDriveMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_DRIVE");
             this.buttonMeterMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_METER");
             this.buttonImageQuality.Text = this.rm.GetString("MF_TAB_CAP_PROP_QUALITY");
             this.buttonMovieMode.Text = this.rm.GetString("MF_TAB_CAP_PROP_MOVIE");
@@ -105,11 +105,11 @@ namespace WelriVan
         {
             this.Config_ConfigBtnList = new Button[9];
             this.Config_ConfigBtnList[2] = this.buttonShutterSpeed;
-            this.Config_ConfigBtnList[1] = this.buttonApertune;
+            this.Config_ConfigBtnList[1] = this.buttonAperture;
             this.Config_ConfigBtnList[3] = this.buttonISO;
             this.Config_ConfigBtnList[4] = this.buttonExposure;
             this.Config_ConfigBtnList[7] = this.buttonWhiteBalance;
-            this.Config_ConfigBtnList[6] = this.buttonDirveMode;
+            this.Config_ConfigBtnList[6] = this.buttonDriveMode;
             this.Config_ConfigBtnList[5] = this.buttonMeterMode;
             this.Config_ConfigBtnList[8] = this.buttonImageQuality;
             this.Config_ConfigBtnList[0] = this.buttonMovieMode;
@@ -175,12 +175,12 @@ namespace WelriVan
             // Nikon: burst number of continuous drive
             uint burstNumber = 0;
             bool burst = (Module1.Action_GetVendor() == 1) && (Module1.Action_NikonGetBurstNumber(&burstNumber) == 0);
-            if (burst && !this.comboBox_Continous_Num.Visible)
+            if (burst && !this.comboBox_Continuous_Num.Visible)
             {
-                this.comboBox_Continous_Num.SelectedIndex = (int)Math.Min(Math.Max(burstNumber, 1), 60) - 1;
+                this.comboBox_Continuous_Num.SelectedIndex = (int)Math.Min(Math.Max(burstNumber, 1), 60) - 1;
             }
-            this.comboBox_Continous_Num.Visible = burst;
-            this.label_Continous_Num.Visible = burst;
+            this.comboBox_Continuous_Num.Visible = burst;
+            this.label_Continuous_Num.Visible = burst;
         }
 
         private void MainForm_TabControlMain_SelectedIndexChanged(string tabpageStr)
@@ -195,7 +195,7 @@ namespace WelriVan
             {
                 this.Mainform_TargetTabOptPanel = this.verPanelTimeLapse2;
                 this.Mainform_TargetTabStartBtn = this.btnCTStart;
-                this.MainForm_Timelaps_InitTimelaps();
+                this.MainForm_Timelapse_InitTimelapse();
             }
             else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_FS_BTN"))
             {
@@ -211,9 +211,9 @@ namespace WelriVan
             }
             else if (tabpageStr == this.rm.GetString("MF_TAB_CAP_BAR_BTN"))
             {
-                this.Mainform_TargetTabOptPanel = this.verPanelBarcketing2;
+                this.Mainform_TargetTabOptPanel = this.verPanelBracketing2;
                 this.Mainform_TargetTabStartBtn = this.btnCPStart;
-                this.MainForm_BARCK_InitBARCKET();
+                this.MainForm_BRACK_InitBRACKET();
             }
             
             this.Update();  
@@ -228,7 +228,7 @@ namespace WelriVan
                 Module1.Action_ViewFinderClose();
             }
             this.MainForm_Bulb_stopTimer();
-            this.MainForm_Timelaps_stopTimer();
+            this.MainForm_Timelapse_stopTimer();
             this.MainForm_Thread_Push_Stop();
             this.MainForm_Thread_Monitor_Stop();
         }
@@ -257,12 +257,12 @@ namespace WelriVan
             }
         }
 
-        private void MainForm_comboBox_Continous_SelectedIndexChange(object sender, EventArgs e)
+        private void MainForm_comboBox_Continuous_SelectedIndexChange(object sender, EventArgs e)
         {
-            bool comboBox_Continous_Visible_true= true;
-            if (this.comboBox_Continous_Num.Visible == comboBox_Continous_Visible_true)
+            bool comboBox_Continuous_Visible_true= true;
+            if (this.comboBox_Continuous_Num.Visible == comboBox_Continuous_Visible_true)
             {
-                int contin_num = this.comboBox_Continous_Num.SelectedIndex + 1;
+                int contin_num = this.comboBox_Continuous_Num.SelectedIndex + 1;
                 if ((Module1.Action_GetVendor() == 1)
                     && (Module1.Action_NikonSetBurstNumber((uint)contin_num) != 0))
                 {
@@ -331,8 +331,8 @@ namespace WelriVan
                         this.verPanelHDR.Update();
                         break;
                     case 4:
-                        this.verPanelBarcketing.Visible = true;
-                        this.verPanelBarcketing.Update();
+                        this.verPanelBracketing.Visible = true;
+                        this.verPanelBracketing.Update();
                         break;
                 }
                 switch (this.CurSelectIndex)
@@ -358,9 +358,9 @@ namespace WelriVan
                         this.verPanelHDR.Visible = false;
                         break;
                     case 4:
-                        bitmap = (Bitmap)btnTabBarcketing.BackgroundImage;
-                        btnTabBarcketing.BackgroundImage = selectButton.BackgroundImage;
-                        this.verPanelBarcketing.Visible = false;
+                        bitmap = (Bitmap)btnTabBracketing.BackgroundImage;
+                        btnTabBracketing.BackgroundImage = selectButton.BackgroundImage;
+                        this.verPanelBracketing.Visible = false;
                         break;
                     default:
                         bitmap = (Bitmap)selectButton.BackgroundImage;
@@ -378,10 +378,10 @@ namespace WelriVan
 
         private void MainForm_buttonCDCapture_Click(object sender, EventArgs e)
         {
-            if (this.Continus_status)
+            if (this.Continuous_status)
             {
                 Module1.Action_StopContinuous();
-                this.Continus_status = false;
+                this.Continuous_status = false;
                 this.buttonCDCapture.Text = this.rm.GetString("MF_TAB_CAP_DEF_CAP_BTN");
                 this.MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_CAP);
             }
@@ -393,7 +393,7 @@ namespace WelriVan
                 }
                 if (Module1.Action_StartContinuous() == 0)
                 {
-                    this.Continus_status = true;
+                    this.Continuous_status = true;
                     this.buttonCDCapture.Text = this.rm.GetString("MF_STOP_BTN");
                     this.MainForm_Common_SetMainFormStatusAfterStart(false, (int)CANNONCONSTANTS.MODE_CAP);
                 }
@@ -660,7 +660,7 @@ namespace WelriVan
 
         private void MainForm_HDR_InitHDRStart()
         {
-            int id = (int)this.MainForm_Common_GetModeConfigpId(this.comboBoxCHProperty.Text);
+            int id = (int)this.MainForm_Common_GetModeConfigId(this.comboBoxCHProperty.Text);
             if (id >= 0)
             {
                 int choiceCnt;
@@ -722,7 +722,7 @@ namespace WelriVan
 
         private void MainForm_HDR_comboBoxCHStart_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int id = (int)this.MainForm_Common_GetModeConfigpId (this.comboBoxCHProperty.Text);
+            int id = (int)this.MainForm_Common_GetModeConfigId (this.comboBoxCHProperty.Text);
             if ((this.comboBoxCHStart.Text != "") && (int)this.MainForm_Common_GetConfigCurrent (id) != this.comboBoxCHStart.SelectedIndex)
             {
                 if (this.MainForm_Common_SetConfigCurrent(id, this.comboBoxCHStart.SelectedIndex) != 0)

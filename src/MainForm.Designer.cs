@@ -14,7 +14,7 @@ namespace WelriVan
 			this.tabPageBulb = new System.Windows.Forms.TabPage();
 			this.tabPageFocusStack = new System.Windows.Forms.TabPage();
 			this.tabPageHDR = new System.Windows.Forms.TabPage();
-			this.tabPageBarcketing = new System.Windows.Forms.TabPage();
+			this.tabPageBracketing = new System.Windows.Forms.TabPage();
 			this.verPanelTimeLapse = new System.Windows.Forms.Panel();
 			this.btnCTStart = new System.Windows.Forms.Button();
 			this.labelTimeLapse = new System.Windows.Forms.Label();
@@ -70,10 +70,10 @@ namespace WelriVan
 			this.labelCHProperty = new System.Windows.Forms.Label();
 			this.verPanelHDR1 = new System.Windows.Forms.Panel();
 			this.labelCHStatus = new System.Windows.Forms.Label();
-			this.verPanelBarcketing = new System.Windows.Forms.Panel();
+			this.verPanelBracketing = new System.Windows.Forms.Panel();
 			this.btnCPStart = new System.Windows.Forms.Button();
-			this.labelBarcketing = new System.Windows.Forms.Label();
-			this.verPanelBarcketing2 = new System.Windows.Forms.Panel();
+			this.labelBracketing = new System.Windows.Forms.Label();
+			this.verPanelBracketing2 = new System.Windows.Forms.Panel();
 			this.comboBoxCPStart = new System.Windows.Forms.ComboBox();
 			this.comboBoxCPProperty = new System.Windows.Forms.ComboBox();
 			this.comboBoxCPStep = new System.Windows.Forms.ComboBox();
@@ -82,7 +82,7 @@ namespace WelriVan
 			this.labelCPNumber = new System.Windows.Forms.Label();
 			this.labelCPStart = new System.Windows.Forms.Label();
 			this.labelCPProperty = new System.Windows.Forms.Label();
-			this.verPanelBarcketing1 = new System.Windows.Forms.Panel();
+			this.verPanelBracketing1 = new System.Windows.Forms.Panel();
 			this.labelCPStatus = new System.Windows.Forms.Label();
 			this.buttonPicture = new System.Windows.Forms.Button();
 			this.verPanelBottom = new System.Windows.Forms.Panel();
@@ -93,18 +93,18 @@ namespace WelriVan
 			this.buttonCDFar = new System.Windows.Forms.Button();
 			this.buttonCDCapture = new System.Windows.Forms.Button();
 			this.verPanelDown = new System.Windows.Forms.Panel();
-			this.comboBox_Continous_Num = new System.Windows.Forms.ComboBox();
-			this.label_Continous_Num = new System.Windows.Forms.Label();
+			this.comboBox_Continuous_Num = new System.Windows.Forms.ComboBox();
+			this.label_Continuous_Num = new System.Windows.Forms.Label();
 			this.buttonMovie = new System.Windows.Forms.Button();
 			this.buttonCDLv = new System.Windows.Forms.Button();
 			this.verPanelConfig = new System.Windows.Forms.Panel();
 			this.buttonMovieMode = new System.Windows.Forms.Button();
 			this.buttonImageQuality = new System.Windows.Forms.Button();
 			this.buttonMeterMode = new System.Windows.Forms.Button();
-			this.buttonDirveMode = new System.Windows.Forms.Button();
+			this.buttonDriveMode = new System.Windows.Forms.Button();
 			this.buttonWhiteBalance = new System.Windows.Forms.Button();
 			this.buttonExposure = new System.Windows.Forms.Button();
-			this.buttonApertune = new System.Windows.Forms.Button();
+			this.buttonAperture = new System.Windows.Forms.Button();
 			this.buttonISO = new System.Windows.Forms.Button();
 			this.buttonShutterSpeed = new System.Windows.Forms.Button();
 			this.verPanelUp = new System.Windows.Forms.Panel();
@@ -125,7 +125,7 @@ namespace WelriVan
 			this.btnTabBulb = new System.Windows.Forms.Button();
 			this.btnTabFocusStack = new System.Windows.Forms.Button();
 			this.btnTabHDR = new System.Windows.Forms.Button();
-			this.btnTabBarcketing = new System.Windows.Forms.Button();
+			this.btnTabBracketing = new System.Windows.Forms.Button();
 			this.panelTabMain = new System.Windows.Forms.Panel();
 			this.verPanelTimeLapse.SuspendLayout();
 			this.verPanelTimeLapse2.SuspendLayout();
@@ -141,9 +141,9 @@ namespace WelriVan
 			this.verPanelHDR.SuspendLayout();
 			this.verPanelHDR2.SuspendLayout();
 			this.verPanelHDR1.SuspendLayout();
-			this.verPanelBarcketing.SuspendLayout();
-			this.verPanelBarcketing2.SuspendLayout();
-			this.verPanelBarcketing1.SuspendLayout();
+			this.verPanelBracketing.SuspendLayout();
+			this.verPanelBracketing2.SuspendLayout();
+			this.verPanelBracketing1.SuspendLayout();
 			this.verPanelBottom.SuspendLayout();
 			this.verPanelDown.SuspendLayout();
 			this.verPanelConfig.SuspendLayout();
@@ -197,15 +197,15 @@ namespace WelriVan
 			this.tabPageHDR.Text = "tabPageHDR";
 			this.tabPageHDR.UseVisualStyleBackColor = true;
 			// 
-			// tabPageBarcketing
+			// tabPageBracketing
 			// 
-			this.tabPageBarcketing.Location = new System.Drawing.Point(104, 4);
-			this.tabPageBarcketing.Name = "tabPageBarcketing";
-			this.tabPageBarcketing.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPageBarcketing.Size = new System.Drawing.Size(14, 234);
-			this.tabPageBarcketing.TabIndex = 15;
-			this.tabPageBarcketing.Text = "tabPageBarcketing";
-			this.tabPageBarcketing.UseVisualStyleBackColor = true;
+			this.tabPageBracketing.Location = new System.Drawing.Point(104, 4);
+			this.tabPageBracketing.Name = "tabPageBracketing";
+			this.tabPageBracketing.Padding = new System.Windows.Forms.Padding(3);
+			this.tabPageBracketing.Size = new System.Drawing.Size(14, 234);
+			this.tabPageBracketing.TabIndex = 15;
+			this.tabPageBracketing.Text = "tabPageBarcketing";
+			this.tabPageBracketing.UseVisualStyleBackColor = true;
 			// 
 			// verPanelTimeLapse
 			// 
@@ -234,7 +234,7 @@ namespace WelriVan
 			this.btnCTStart.TabIndex = 17;
 			this.btnCTStart.Text = "BTN_START";
 			this.btnCTStart.UseVisualStyleBackColor = false;
-			this.btnCTStart.Click += new System.EventHandler(this.MainForm_Timelaps_buttonCTStartStop_Click);
+			this.btnCTStart.Click += new System.EventHandler(this.MainForm_Timelapse_buttonCTStartStop_Click);
 			// 
 			// labelTimeLapse
 			// 
@@ -359,7 +359,7 @@ namespace WelriVan
 			this.comboBoxCTSSec.Name = "comboBoxCTSSec";
 			this.comboBoxCTSSec.Size = new System.Drawing.Size(39, 20);
 			this.comboBoxCTSSec.TabIndex = 10;
-			this.comboBoxCTSSec.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.comboBoxCTSSec.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// comboBoxCTSMin
 			// 
@@ -433,7 +433,7 @@ namespace WelriVan
 			this.comboBoxCTSMin.Name = "comboBoxCTSMin";
 			this.comboBoxCTSMin.Size = new System.Drawing.Size(39, 20);
 			this.comboBoxCTSMin.TabIndex = 9;
-			this.comboBoxCTSMin.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.comboBoxCTSMin.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// labelCTSMin
 			// 
@@ -525,7 +525,7 @@ namespace WelriVan
 			this.comboBoxCTISec.Name = "comboBoxCTISec";
 			this.comboBoxCTISec.Size = new System.Drawing.Size(39, 20);
 			this.comboBoxCTISec.TabIndex = 6;
-			this.comboBoxCTISec.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.comboBoxCTISec.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// comboBoxCTIMin
 			// 
@@ -599,7 +599,7 @@ namespace WelriVan
 			this.comboBoxCTIMin.Name = "comboBoxCTIMin";
 			this.comboBoxCTIMin.Size = new System.Drawing.Size(39, 20);
 			this.comboBoxCTIMin.TabIndex = 5;
-			this.comboBoxCTIMin.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.comboBoxCTIMin.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// labelCTIMin
 			// 
@@ -647,7 +647,7 @@ namespace WelriVan
 			this.comboBoxCTHour.Name = "comboBoxCTHour";
 			this.comboBoxCTHour.Size = new System.Drawing.Size(39, 20);
 			this.comboBoxCTHour.TabIndex = 3;
-			this.comboBoxCTHour.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.comboBoxCTHour.SelectedIndexChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// labelCTHour
 			// 
@@ -709,7 +709,7 @@ namespace WelriVan
             0,
             0,
             0});
-			this.numericCTNumber.ValueChanged += new System.EventHandler(this.MainForm_Timelaps_comboBox_SelectedIndexChanged);
+			this.numericCTNumber.ValueChanged += new System.EventHandler(this.MainForm_Timelapse_comboBox_SelectedIndexChanged);
 			// 
 			// verPanelTimeLapse1
 			// 
@@ -1279,19 +1279,19 @@ namespace WelriVan
 			this.labelCHStatus.TabIndex = 2;
 			this.labelCHStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// verPanelBarcketing
+			// verPanelBracketing
 			// 
-			this.verPanelBarcketing.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(110)))), ((int)(((byte)(110)))), ((int)(((byte)(110)))));
-			this.verPanelBarcketing.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("verPanelBarcketing.BackgroundImage")));
-			this.verPanelBarcketing.Controls.Add(this.btnCPStart);
-			this.verPanelBarcketing.Controls.Add(this.labelBarcketing);
-			this.verPanelBarcketing.Controls.Add(this.verPanelBarcketing2);
-			this.verPanelBarcketing.Controls.Add(this.verPanelBarcketing1);
-			this.verPanelBarcketing.Location = new System.Drawing.Point(135, 4);
-			this.verPanelBarcketing.Name = "verPanelBarcketing";
-			this.verPanelBarcketing.Size = new System.Drawing.Size(325, 243);
-			this.verPanelBarcketing.TabIndex = 3;
-			this.verPanelBarcketing.Visible = false;
+			this.verPanelBracketing.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(110)))), ((int)(((byte)(110)))), ((int)(((byte)(110)))));
+			this.verPanelBracketing.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("verPanelBracketing.BackgroundImage")));
+			this.verPanelBracketing.Controls.Add(this.btnCPStart);
+			this.verPanelBracketing.Controls.Add(this.labelBracketing);
+			this.verPanelBracketing.Controls.Add(this.verPanelBracketing2);
+			this.verPanelBracketing.Controls.Add(this.verPanelBracketing1);
+			this.verPanelBracketing.Location = new System.Drawing.Point(135, 4);
+			this.verPanelBracketing.Name = "verPanelBracketing";
+			this.verPanelBracketing.Size = new System.Drawing.Size(325, 243);
+			this.verPanelBracketing.TabIndex = 3;
+			this.verPanelBracketing.Visible = false;
 			// 
 			// btnCPStart
 			// 
@@ -1306,33 +1306,33 @@ namespace WelriVan
 			this.btnCPStart.TabIndex = 14;
 			this.btnCPStart.Text = "BTN_START";
 			this.btnCPStart.UseVisualStyleBackColor = false;
-			this.btnCPStart.Click += new System.EventHandler(this.MainForm_BARCK_buttonCPStartStop_Click);
+			this.btnCPStart.Click += new System.EventHandler(this.MainForm_BRACK_buttonCPStartStop_Click);
 			// 
-			// labelBarcketing
+			// labelBracketing
 			// 
-			this.labelBarcketing.BackColor = System.Drawing.Color.Transparent;
-			this.labelBarcketing.Location = new System.Drawing.Point(4, 3);
-			this.labelBarcketing.Name = "labelBarcketing";
-			this.labelBarcketing.Size = new System.Drawing.Size(315, 18);
-			this.labelBarcketing.TabIndex = 2;
-			this.labelBarcketing.Text = "DEF_TITLE";
-			this.labelBarcketing.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.labelBracketing.BackColor = System.Drawing.Color.Transparent;
+			this.labelBracketing.Location = new System.Drawing.Point(4, 3);
+			this.labelBracketing.Name = "labelBracketing";
+			this.labelBracketing.Size = new System.Drawing.Size(315, 18);
+			this.labelBracketing.TabIndex = 2;
+			this.labelBracketing.Text = "DEF_TITLE";
+			this.labelBracketing.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// verPanelBarcketing2
+			// verPanelBracketing2
 			// 
-			this.verPanelBarcketing2.BackColor = System.Drawing.Color.Transparent;
-			this.verPanelBarcketing2.Controls.Add(this.comboBoxCPStart);
-			this.verPanelBarcketing2.Controls.Add(this.comboBoxCPProperty);
-			this.verPanelBarcketing2.Controls.Add(this.comboBoxCPStep);
-			this.verPanelBarcketing2.Controls.Add(this.comboBoxCPNumber);
-			this.verPanelBarcketing2.Controls.Add(this.labelCPStep);
-			this.verPanelBarcketing2.Controls.Add(this.labelCPNumber);
-			this.verPanelBarcketing2.Controls.Add(this.labelCPStart);
-			this.verPanelBarcketing2.Controls.Add(this.labelCPProperty);
-			this.verPanelBarcketing2.Location = new System.Drawing.Point(4, 116);
-			this.verPanelBarcketing2.Name = "verPanelBarcketing2";
-			this.verPanelBarcketing2.Size = new System.Drawing.Size(315, 90);
-			this.verPanelBarcketing2.TabIndex = 1;
+			this.verPanelBracketing2.BackColor = System.Drawing.Color.Transparent;
+			this.verPanelBracketing2.Controls.Add(this.comboBoxCPStart);
+			this.verPanelBracketing2.Controls.Add(this.comboBoxCPProperty);
+			this.verPanelBracketing2.Controls.Add(this.comboBoxCPStep);
+			this.verPanelBracketing2.Controls.Add(this.comboBoxCPNumber);
+			this.verPanelBracketing2.Controls.Add(this.labelCPStep);
+			this.verPanelBracketing2.Controls.Add(this.labelCPNumber);
+			this.verPanelBracketing2.Controls.Add(this.labelCPStart);
+			this.verPanelBracketing2.Controls.Add(this.labelCPProperty);
+			this.verPanelBracketing2.Location = new System.Drawing.Point(4, 116);
+			this.verPanelBracketing2.Name = "verPanelBracketing2";
+			this.verPanelBracketing2.Size = new System.Drawing.Size(315, 90);
+			this.verPanelBracketing2.TabIndex = 1;
 			// 
 			// comboBoxCPStart
 			// 
@@ -1354,7 +1354,7 @@ namespace WelriVan
 			this.comboBoxCPStart.Name = "comboBoxCPStart";
 			this.comboBoxCPStart.Size = new System.Drawing.Size(85, 20);
 			this.comboBoxCPStart.TabIndex = 13;
-			this.comboBoxCPStart.SelectedIndexChanged += new System.EventHandler(this.MainForm_BARCK_comboBoxCPStart_SelectedIndexChanged);
+			this.comboBoxCPStart.SelectedIndexChanged += new System.EventHandler(this.MainForm_BRACK_comboBoxCPStart_SelectedIndexChanged);
 			// 
 			// comboBoxCPProperty
 			// 
@@ -1366,7 +1366,7 @@ namespace WelriVan
 			this.comboBoxCPProperty.Name = "comboBoxCPProperty";
 			this.comboBoxCPProperty.Size = new System.Drawing.Size(100, 20);
 			this.comboBoxCPProperty.TabIndex = 11;
-			this.comboBoxCPProperty.SelectedIndexChanged += new System.EventHandler(this.MainForm_BARCK_comboBoxCPProperty_SelectedIndexChanged);
+			this.comboBoxCPProperty.SelectedIndexChanged += new System.EventHandler(this.MainForm_BRACK_comboBoxCPProperty_SelectedIndexChanged);
 			// 
 			// comboBoxCPStep
 			// 
@@ -1378,7 +1378,7 @@ namespace WelriVan
 			this.comboBoxCPStep.Name = "comboBoxCPStep";
 			this.comboBoxCPStep.Size = new System.Drawing.Size(100, 20);
 			this.comboBoxCPStep.TabIndex = 12;
-			this.comboBoxCPStep.SelectedIndexChanged += new System.EventHandler(this.MainForm_BARCK_comboBoxCPStep_SelectedIndexChanged);
+			this.comboBoxCPStep.SelectedIndexChanged += new System.EventHandler(this.MainForm_BRACK_comboBoxCPStep_SelectedIndexChanged);
 			// 
 			// comboBoxCPNumber
 			// 
@@ -1390,7 +1390,7 @@ namespace WelriVan
 			this.comboBoxCPNumber.Name = "comboBoxCPNumber";
 			this.comboBoxCPNumber.Size = new System.Drawing.Size(85, 20);
 			this.comboBoxCPNumber.TabIndex = 30;
-			this.comboBoxCPNumber.SelectedIndexChanged += new System.EventHandler(this.MainForm_BARCK_comboBoxCPNumber_SelectedIndexChanged);
+			this.comboBoxCPNumber.SelectedIndexChanged += new System.EventHandler(this.MainForm_BRACK_comboBoxCPNumber_SelectedIndexChanged);
 			// 
 			// labelCPStep
 			// 
@@ -1428,14 +1428,14 @@ namespace WelriVan
 			this.labelCPProperty.TabIndex = 9;
 			this.labelCPProperty.Text = "HDR_PRO";
 			// 
-			// verPanelBarcketing1
+			// verPanelBracketing1
 			// 
-			this.verPanelBarcketing1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
-			this.verPanelBarcketing1.Controls.Add(this.labelCPStatus);
-			this.verPanelBarcketing1.Location = new System.Drawing.Point(4, 24);
-			this.verPanelBarcketing1.Name = "verPanelBarcketing1";
-			this.verPanelBarcketing1.Size = new System.Drawing.Size(315, 90);
-			this.verPanelBarcketing1.TabIndex = 0;
+			this.verPanelBracketing1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.verPanelBracketing1.Controls.Add(this.labelCPStatus);
+			this.verPanelBracketing1.Location = new System.Drawing.Point(4, 24);
+			this.verPanelBracketing1.Name = "verPanelBracketing1";
+			this.verPanelBracketing1.Size = new System.Drawing.Size(315, 90);
+			this.verPanelBracketing1.TabIndex = 0;
 			// 
 			// labelCPStatus
 			// 
@@ -1574,8 +1574,8 @@ namespace WelriVan
 			// verPanelDown
 			// 
 			this.verPanelDown.BackColor = System.Drawing.Color.Transparent;
-			this.verPanelDown.Controls.Add(this.comboBox_Continous_Num);
-			this.verPanelDown.Controls.Add(this.label_Continous_Num);
+			this.verPanelDown.Controls.Add(this.comboBox_Continuous_Num);
+			this.verPanelDown.Controls.Add(this.label_Continuous_Num);
 			this.verPanelDown.Controls.Add(this.buttonMovie);
 			this.verPanelDown.Controls.Add(this.buttonCDCapture);
 			this.verPanelDown.Controls.Add(this.buttonCDFar);
@@ -1587,14 +1587,14 @@ namespace WelriVan
 			this.verPanelDown.Size = new System.Drawing.Size(470, 70);
 			this.verPanelDown.TabIndex = 2;
 			// 
-			// comboBox_Continous_Num
+			// comboBox_Continuous_Num
 			// 
-			this.comboBox_Continous_Num.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
-			this.comboBox_Continous_Num.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboBox_Continous_Num.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.comboBox_Continous_Num.ForeColor = System.Drawing.Color.White;
-			this.comboBox_Continous_Num.FormattingEnabled = true;
-			this.comboBox_Continous_Num.Items.AddRange(new object[] {
+			this.comboBox_Continuous_Num.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
+			this.comboBox_Continuous_Num.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBox_Continuous_Num.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.comboBox_Continuous_Num.ForeColor = System.Drawing.Color.White;
+			this.comboBox_Continuous_Num.FormattingEnabled = true;
+			this.comboBox_Continuous_Num.Items.AddRange(new object[] {
             "1",
             "2",
             "3",
@@ -1655,22 +1655,22 @@ namespace WelriVan
             "58",
             "59",
             "60"});
-			this.comboBox_Continous_Num.Location = new System.Drawing.Point(158, 8);
-			this.comboBox_Continous_Num.Name = "comboBox_Continous_Num";
-			this.comboBox_Continous_Num.Size = new System.Drawing.Size(52, 20);
-			this.comboBox_Continous_Num.TabIndex = 15;
-			this.comboBox_Continous_Num.Visible = false;
-			this.comboBox_Continous_Num.SelectedIndexChanged += new System.EventHandler(this.MainForm_comboBox_Continous_SelectedIndexChange);
+			this.comboBox_Continuous_Num.Location = new System.Drawing.Point(158, 8);
+			this.comboBox_Continuous_Num.Name = "comboBox_Continuous_Num";
+			this.comboBox_Continuous_Num.Size = new System.Drawing.Size(52, 20);
+			this.comboBox_Continuous_Num.TabIndex = 15;
+			this.comboBox_Continuous_Num.Visible = false;
+			this.comboBox_Continuous_Num.SelectedIndexChanged += new System.EventHandler(this.MainForm_comboBox_Continuous_SelectedIndexChange);
 			// 
-			// label_Continous_Num
+			// label_Continuous_Num
 			// 
-			this.label_Continous_Num.AutoSize = true;
-			this.label_Continous_Num.Location = new System.Drawing.Point(121, 12);
-			this.label_Continous_Num.Name = "label_Continous_Num";
-			this.label_Continous_Num.Size = new System.Drawing.Size(28, 12);
-			this.label_Continous_Num.TabIndex = 14;
-			this.label_Continous_Num.Text = "Num";
-			this.label_Continous_Num.Visible = false;
+			this.label_Continuous_Num.AutoSize = true;
+			this.label_Continuous_Num.Location = new System.Drawing.Point(121, 12);
+			this.label_Continuous_Num.Name = "label_Continuous_Num";
+			this.label_Continuous_Num.Size = new System.Drawing.Size(28, 12);
+			this.label_Continuous_Num.TabIndex = 14;
+			this.label_Continuous_Num.Text = "Num";
+			this.label_Continuous_Num.Visible = false;
 			// 
 			// buttonMovie
 			// 
@@ -1710,10 +1710,10 @@ namespace WelriVan
 			this.verPanelConfig.Controls.Add(this.buttonMovieMode);
 			this.verPanelConfig.Controls.Add(this.buttonImageQuality);
 			this.verPanelConfig.Controls.Add(this.buttonMeterMode);
-			this.verPanelConfig.Controls.Add(this.buttonDirveMode);
+			this.verPanelConfig.Controls.Add(this.buttonDriveMode);
 			this.verPanelConfig.Controls.Add(this.buttonWhiteBalance);
 			this.verPanelConfig.Controls.Add(this.buttonExposure);
-			this.verPanelConfig.Controls.Add(this.buttonApertune);
+			this.verPanelConfig.Controls.Add(this.buttonAperture);
 			this.verPanelConfig.Controls.Add(this.buttonISO);
 			this.verPanelConfig.Controls.Add(this.buttonShutterSpeed);
 			this.verPanelConfig.Location = new System.Drawing.Point(0, 0);
@@ -1767,20 +1767,20 @@ namespace WelriVan
 			this.buttonMeterMode.UseVisualStyleBackColor = true;
 			this.buttonMeterMode.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
 			// 
-			// buttonDirveMode
+			// buttonDriveMode
 			// 
-			this.buttonDirveMode.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
-			this.buttonDirveMode.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonDirveMode.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonDirveMode.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonDirveMode.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonDirveMode.Location = new System.Drawing.Point(10, 71);
-			this.buttonDirveMode.Name = "buttonDirveMode";
-			this.buttonDirveMode.Size = new System.Drawing.Size(220, 25);
-			this.buttonDirveMode.TabIndex = 6;
-			this.buttonDirveMode.Text = "DirveMode";
-			this.buttonDirveMode.UseVisualStyleBackColor = true;
-			this.buttonDirveMode.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
+			this.buttonDriveMode.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+			this.buttonDriveMode.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonDriveMode.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonDriveMode.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonDriveMode.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.buttonDriveMode.Location = new System.Drawing.Point(10, 71);
+			this.buttonDriveMode.Name = "buttonDriveMode";
+			this.buttonDriveMode.Size = new System.Drawing.Size(220, 25);
+			this.buttonDriveMode.TabIndex = 6;
+			this.buttonDriveMode.Text = "DirveMode";
+			this.buttonDriveMode.UseVisualStyleBackColor = true;
+			this.buttonDriveMode.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
 			// 
 			// buttonWhiteBalance
 			// 
@@ -1812,21 +1812,21 @@ namespace WelriVan
 			this.buttonExposure.UseVisualStyleBackColor = true;
 			this.buttonExposure.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
 			// 
-			// buttonApertune
+			// buttonAperture
 			// 
-			this.buttonApertune.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.buttonApertune.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
-			this.buttonApertune.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonApertune.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonApertune.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-			this.buttonApertune.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.buttonApertune.Location = new System.Drawing.Point(180, 7);
-			this.buttonApertune.Name = "buttonApertune";
-			this.buttonApertune.Size = new System.Drawing.Size(135, 25);
-			this.buttonApertune.TabIndex = 3;
-			this.buttonApertune.Text = "Apertune";
-			this.buttonApertune.UseVisualStyleBackColor = true;
-			this.buttonApertune.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
+			this.buttonAperture.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.buttonAperture.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+			this.buttonAperture.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonAperture.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonAperture.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+			this.buttonAperture.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.buttonAperture.Location = new System.Drawing.Point(180, 7);
+			this.buttonAperture.Name = "buttonAperture";
+			this.buttonAperture.Size = new System.Drawing.Size(135, 25);
+			this.buttonAperture.TabIndex = 3;
+			this.buttonAperture.Text = "Apertune";
+			this.buttonAperture.UseVisualStyleBackColor = true;
+			this.buttonAperture.Click += new System.EventHandler(this.MainForm_ConfigPanel_Btn_Click);
 			// 
 			// buttonISO
 			// 
@@ -2093,29 +2093,29 @@ namespace WelriVan
 			this.btnTabHDR.UseVisualStyleBackColor = false;
 			this.btnTabHDR.Click += new System.EventHandler(this.MainForm_TabButton_Click);
 			// 
-			// btnTabBarcketing
+			// btnTabBracketing
 			// 
-			this.btnTabBarcketing.BackColor = System.Drawing.Color.Transparent;
-			this.btnTabBarcketing.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnTabBarcketing.BackgroundImage")));
-			this.btnTabBarcketing.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.btnTabBarcketing.FlatAppearance.BorderSize = 0;
-			this.btnTabBarcketing.FlatAppearance.CheckedBackColor = System.Drawing.Color.DodgerBlue;
-			this.btnTabBarcketing.FlatAppearance.MouseDownBackColor = System.Drawing.Color.DodgerBlue;
-			this.btnTabBarcketing.FlatAppearance.MouseOverBackColor = System.Drawing.Color.DodgerBlue;
-			this.btnTabBarcketing.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnTabBarcketing.Location = new System.Drawing.Point(10, 151);
-			this.btnTabBarcketing.Name = "btnTabBarcketing";
-			this.btnTabBarcketing.Size = new System.Drawing.Size(126, 47);
-			this.btnTabBarcketing.TabIndex = 9;
-			this.btnTabBarcketing.Tag = "4";
-			this.btnTabBarcketing.Text = "Barcketing";
-			this.btnTabBarcketing.UseVisualStyleBackColor = false;
-			this.btnTabBarcketing.Click += new System.EventHandler(this.MainForm_TabButton_Click);
+			this.btnTabBracketing.BackColor = System.Drawing.Color.Transparent;
+			this.btnTabBracketing.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnTabBracketing.BackgroundImage")));
+			this.btnTabBracketing.FlatAppearance.BorderColor = System.Drawing.Color.White;
+			this.btnTabBracketing.FlatAppearance.BorderSize = 0;
+			this.btnTabBracketing.FlatAppearance.CheckedBackColor = System.Drawing.Color.DodgerBlue;
+			this.btnTabBracketing.FlatAppearance.MouseDownBackColor = System.Drawing.Color.DodgerBlue;
+			this.btnTabBracketing.FlatAppearance.MouseOverBackColor = System.Drawing.Color.DodgerBlue;
+			this.btnTabBracketing.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnTabBracketing.Location = new System.Drawing.Point(10, 151);
+			this.btnTabBracketing.Name = "btnTabBracketing";
+			this.btnTabBracketing.Size = new System.Drawing.Size(126, 47);
+			this.btnTabBracketing.TabIndex = 9;
+			this.btnTabBracketing.Tag = "4";
+			this.btnTabBracketing.Text = "Barcketing";
+			this.btnTabBracketing.UseVisualStyleBackColor = false;
+			this.btnTabBracketing.Click += new System.EventHandler(this.MainForm_TabButton_Click);
 			// 
 			// panelTabMain
 			// 
 			this.panelTabMain.BackColor = System.Drawing.Color.Transparent;
-			this.panelTabMain.Controls.Add(this.btnTabBarcketing);
+			this.panelTabMain.Controls.Add(this.btnTabBracketing);
 			this.panelTabMain.Controls.Add(this.btnTabHDR);
 			this.panelTabMain.Controls.Add(this.btnTabFocusStack);
 			this.panelTabMain.Controls.Add(this.btnTabBulb);
@@ -2124,7 +2124,7 @@ namespace WelriVan
 			this.panelTabMain.Controls.Add(this.verPanelBulb);
 			this.panelTabMain.Controls.Add(this.verPanelFocusStacking);
 			this.panelTabMain.Controls.Add(this.verPanelHDR);
-			this.panelTabMain.Controls.Add(this.verPanelBarcketing);
+			this.panelTabMain.Controls.Add(this.verPanelBracketing);
 			this.panelTabMain.Location = new System.Drawing.Point(0, 156);
 			this.panelTabMain.Name = "panelTabMain";
 			this.panelTabMain.Size = new System.Drawing.Size(470, 253);
@@ -2171,10 +2171,10 @@ namespace WelriVan
 			this.verPanelHDR2.ResumeLayout(false);
 			this.verPanelHDR2.PerformLayout();
 			this.verPanelHDR1.ResumeLayout(false);
-			this.verPanelBarcketing.ResumeLayout(false);
-			this.verPanelBarcketing2.ResumeLayout(false);
-			this.verPanelBarcketing2.PerformLayout();
-			this.verPanelBarcketing1.ResumeLayout(false);
+			this.verPanelBracketing.ResumeLayout(false);
+			this.verPanelBracketing2.ResumeLayout(false);
+			this.verPanelBracketing2.PerformLayout();
+			this.verPanelBracketing1.ResumeLayout(false);
 			this.verPanelBottom.ResumeLayout(false);
 			this.verPanelDown.ResumeLayout(false);
 			this.verPanelDown.PerformLayout();

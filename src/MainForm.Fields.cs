@@ -33,11 +33,11 @@ namespace WelriVan
         private System.Windows.Forms.Label labelHDR;
         private System.Windows.Forms.Panel verPanelHDR2;
         private System.Windows.Forms.Panel verPanelHDR1;
-        private System.Windows.Forms.TabPage tabPageBarcketing;
-        private System.Windows.Forms.Panel verPanelBarcketing;
-        private System.Windows.Forms.Label labelBarcketing;
-        private System.Windows.Forms.Panel verPanelBarcketing2;
-        private System.Windows.Forms.Panel verPanelBarcketing1;
+        private System.Windows.Forms.TabPage tabPageBracketing;
+        private System.Windows.Forms.Panel verPanelBracketing;
+        private System.Windows.Forms.Label labelBracketing;
+        private System.Windows.Forms.Panel verPanelBracketing2;
+        private System.Windows.Forms.Panel verPanelBracketing1;
         private System.Windows.Forms.Button buttonPicture;
         private System.Windows.Forms.Panel verPanelBottom;
         private System.Windows.Forms.Button buttonSetting;
@@ -51,10 +51,10 @@ namespace WelriVan
         private System.Windows.Forms.Button buttonMovieMode;
         private System.Windows.Forms.Button buttonImageQuality;
         private System.Windows.Forms.Button buttonMeterMode;
-        private System.Windows.Forms.Button buttonDirveMode;
+        private System.Windows.Forms.Button buttonDriveMode;
         private System.Windows.Forms.Button buttonWhiteBalance;
         private System.Windows.Forms.Button buttonExposure;
-        private System.Windows.Forms.Button buttonApertune;
+        private System.Windows.Forms.Button buttonAperture;
         private System.Windows.Forms.Button buttonISO;
         private System.Windows.Forms.Button buttonShutterSpeed;
         private System.Windows.Forms.Panel verPanelUp;
@@ -113,15 +113,15 @@ namespace WelriVan
         private System.Windows.Forms.PictureBox pictureBoxCD1;
         private System.Windows.Forms.PictureBox pictureBoxCD2;
         private System.Windows.Forms.PictureBox pictureBoxCD3;
-        private System.Windows.Forms.ComboBox comboBox_Continous_Num;
-        private System.Windows.Forms.Label label_Continous_Num;
+        private System.Windows.Forms.ComboBox comboBox_Continuous_Num;
+        private System.Windows.Forms.Label label_Continuous_Num;
         private System.Windows.Forms.Timer Bulb_StateTimer;
         private System.Windows.Forms.Button buttonNetwork;
         private System.Windows.Forms.Button btnTabTimeLapse;
         private System.Windows.Forms.Button btnTabBulb;
         private System.Windows.Forms.Button btnTabFocusStack;
         private System.Windows.Forms.Button btnTabHDR;
-        private System.Windows.Forms.Button btnTabBarcketing;
+        private System.Windows.Forms.Button btnTabBracketing;
         private System.Windows.Forms.Panel panelTabMain;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label labelCPStatus;
@@ -140,15 +140,15 @@ namespace WelriVan
         private System.ComponentModel.ComponentResourceManager myResources;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogS;
-        private bool Buld_status;
-        private bool Continus_status;
+        private bool Bulb_status;
+        private bool Continuous_status;
         private int CurSelectIndex;
         private string s_lanFontName;
         private string[] Common_RepeatFileList;
         private uint Common_RepeatFileNum;
 
-        private System.Threading.Timer Timelaps_StateTimer;
-        private System.Threading.AutoResetEvent Timelaps_AutoEvent;
+        private System.Threading.Timer Timelapse_StateTimer;
+        private System.Threading.AutoResetEvent Timelapse_AutoEvent;
         private System.Threading.AutoResetEvent Bulb_AutoEvent;
         private int Bulb_totalSec;
         private int tmp_Bulb_Status;
@@ -169,8 +169,8 @@ namespace WelriVan
         private Delegate_Feature_Focus_UpdateMainForm Delegate_Feature_V_Focus_UpdateMainForm;
         private Delegate_Feature_HDR_ChangeCHStatus Delegate_Feature_V_HDR_ChangeCHStatus;
         private Delegate_Feature_HDR_UpdateMainForm Delegate_Feature_V_HDR_UpdateMainForm;
-        private Delegate_Feature_Barcket_ChangeCPStatus Delegate_Feature_V_Barcket_ChangeCPStatus;
-        private Delegate_Feature_Barcket_UpdateMainForm Delegate_Feature_V_Barcket_UpdateMainForm;
+        private Delegate_Feature_Bracket_ChangeCPStatus Delegate_Feature_V_Bracket_ChangeCPStatus;
+        private Delegate_Feature_Bracket_UpdateMainForm Delegate_Feature_V_Bracket_UpdateMainForm;
         private Delegate_Timer_Tick_ChangeStatus Delegate_Timer_V_Tick_ChangeStatus;
         private Delegate_Gallery_UpdatePanel Delegate_Gallery_V_UpdatePanel;
 
@@ -224,7 +224,7 @@ namespace WelriVan
                 labelCFStatus.Font = new Font(lanFontName, 30);
                 labelHDR.Font = new Font(lanFontName, 11);
                 labelCHStatus.Font = new Font(lanFontName, 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(128)));
-                labelBarcketing.Font = new Font(lanFontName, 11);
+                labelBracketing.Font = new Font(lanFontName, 11);
                 labelCPStatus.Font = new Font(lanFontName, 14, FontStyle.Bold, GraphicsUnit.Point, ((byte)(128)));
                 verPanelConfigDetail_labelTitle.Font = new Font(lanFontName, 9);
                 labelCM.Font = new Font(lanFontName, 10);
@@ -251,8 +251,8 @@ namespace WelriVan
                 
                 Dlg_LiveView = null;
 
-                Buld_status = false;
-                Continus_status = false;
+                Bulb_status = false;
+                Continuous_status = false;
 
                 MainForm_Thread_Push_Start();
 

@@ -12,13 +12,13 @@ namespace WelriVan
 	/// </summary>
 	public partial class MainForm : Form
 	{
-		bool MainForm_BARCK_InitBARCKET()
+		bool MainForm_BRACK_InitBRACKET()
 		{
 		    bool isExit = true ;
 		    
-		    if( true == Module1.rotate_check_is_first_run )
+		    if( true == Module1.bracket_is_first_run )
 		    {
-		        Module1.rotate_check_is_first_run = false ;
+		        Module1.bracket_is_first_run = false ;
 		        this.btnCPStart.Enabled = false ;
 		        this.comboBoxCPProperty.Enabled = false ;
 		        this.comboBoxCPStart.Enabled = false ;
@@ -113,9 +113,9 @@ namespace WelriVan
 		                }
 		
 		                //update comoBoxCPStart and comboBoxCPStep, comboBoxCPNum
-		                MainForm_BARCK_InitBarcketingStart();
-		                MainForm_BARCK_Update_ComboBoxCPStep();
-		                MainForm_BARCK_Update_ComboBoxCPNumber();
+		                MainForm_BRACK_InitBracketingStart();
+		                MainForm_BRACK_Update_ComboBoxCPStep();
+		                MainForm_BRACK_Update_ComboBoxCPNumber();
 		            }
 		            this.btnCPStart.Enabled = true ;
 		            this.comboBoxCPProperty.Enabled = true ;
@@ -140,7 +140,7 @@ namespace WelriVan
 		    return isExpoExist ;
 		}
 		
-		void MainForm_BARCK_SetValueOfCPStatus()
+		void MainForm_BRACK_SetValueOfCPStatus()
 		{
 		    string startValue;
 		    string propertyName = this.comboBoxCPProperty.Text;
@@ -149,7 +149,7 @@ namespace WelriVan
 		    labelCPStatus.Update();
 		}
 		
-		void MainForm_BARCK_Update_ComboBoxCPNumber()
+		void MainForm_BRACK_Update_ComboBoxCPNumber()
 		{
 		    int showIndex,j,maxCBCPNumber, startCB, m, curIndex;
 
@@ -200,7 +200,7 @@ namespace WelriVan
 		                comboBoxCPNumber.SelectedIndex = comboBoxCPNumber.Items.Count - 1;
 		            }
 		        }
-		        MainForm_BARCK_SetValueOfCPStatus();
+		        MainForm_BRACK_SetValueOfCPStatus();
 		    }
 		    else
 		    {
@@ -208,49 +208,49 @@ namespace WelriVan
 		    }
 		}
 		
-		void MainForm_BARCK_buttonCPStartStop_Click(object sender, EventArgs e)
+		void MainForm_BRACK_buttonCPStartStop_Click(object sender, EventArgs e)
 		{
 		    if( this.btnCPStart.Text.CompareTo(rm.GetString("MF_START_BTN")) == 0 )
 		    {
 		        this.labelCPStatus.Visible = true ;
-		        MainForm_Feature_StartFeatureThread((uint)ENUM_TAB.TAB_BARCK) ;
+		        MainForm_Feature_StartFeatureThread((uint)ENUM_TAB.TAB_BRACK) ;
 		        MainForm_Common_SetMainFormStatusAfterStart( false , (int)CANNONCONSTANTS.MODE_COMMONTAB );
 		    }
 		    else
 		    {
 		        MainForm_Feature_StopFeatureThread();
-		        MainForm_BARCK_SetValueOfCPStatus();
+		        MainForm_BRACK_SetValueOfCPStatus();
 		        MainForm_Common_SetMainFormStatusAfterStart( true , (int)CANNONCONSTANTS.MODE_COMMONTAB );
 		    }
 		}
 		
-		void MainForm_BARCK_comboBoxCPProperty_SelectedIndexChanged(object sender, EventArgs e)
+		void MainForm_BRACK_comboBoxCPProperty_SelectedIndexChanged(object sender, EventArgs e)
 		{
-		        MainForm_BARCK_InitBarcketingStart();
-		        MainForm_BARCK_Update_ComboBoxCPStep();
-		        MainForm_BARCK_Update_ComboBoxCPNumber();
+		        MainForm_BRACK_InitBracketingStart();
+		        MainForm_BRACK_Update_ComboBoxCPStep();
+		        MainForm_BRACK_Update_ComboBoxCPNumber();
 		}
 		
-		void MainForm_BARCK_comboBoxCPStep_SelectedIndexChanged(object sender, EventArgs e)
+		void MainForm_BRACK_comboBoxCPStep_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			MainForm_BARCK_Update_ComboBoxCPNumber();
+			MainForm_BRACK_Update_ComboBoxCPNumber();
 		}
 		
-		void MainForm_BARCK_comboBoxCPNumber_SelectedIndexChanged(object sender, EventArgs e)
+		void MainForm_BRACK_comboBoxCPNumber_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			MainForm_BARCK_SetValueOfCPStatus();
+			MainForm_BRACK_SetValueOfCPStatus();
 		}
 		
-		void MainForm_BARCK_comboBoxCPStart_SelectedIndexChanged(object sender, EventArgs e)
+		void MainForm_BRACK_comboBoxCPStart_SelectedIndexChanged(object sender, EventArgs e)
 		{
-		    MainForm_BARCK_Update_ComboBoxCPStep();
-		    MainForm_BARCK_Update_ComboBoxCPNumber();
+		    MainForm_BRACK_Update_ComboBoxCPStep();
+		    MainForm_BRACK_Update_ComboBoxCPNumber();
 		}
 		
-		void MainForm_BARCK_InitBarcketingStart()
+		void MainForm_BRACK_InitBracketingStart()
 		{
 		    int i;
-		    int id = (int)MainForm_Common_GetModeConfigpId( this.comboBoxCPProperty.Text );
+		    int id = (int)MainForm_Common_GetModeConfigId( this.comboBoxCPProperty.Text );
 		    this.comboBoxCPStart.Items.Clear();
 		    if( id >= 0 )
 		    {
@@ -270,7 +270,7 @@ namespace WelriVan
 		    }
 		}
 		
-		void MainForm_BARCK_Update_ComboBoxCPStep()
+		void MainForm_BRACK_Update_ComboBoxCPStep()
 		{
 		    int i, m, startCB, curIndex;
 		
@@ -289,51 +289,51 @@ namespace WelriVan
 		    }
 		}
 		
-		void MainForm_Timelaps_InitTimelaps()
+		void MainForm_Timelapse_InitTimelapse()
 		{
 		    this.comboBoxCTHour.SelectedIndex = 0 ;
 		    this.comboBoxCTSMin.SelectedIndex = 0 ;
 		    this.comboBoxCTSSec.SelectedIndex = 0 ;
 		    this.comboBoxCTIMin.SelectedIndex = 0 ;
 		    this.comboBoxCTISec.SelectedIndex = 0 ;
-		    MainForm_Timelaps_SetValueOfCTStatus();
+		    MainForm_Timelapse_SetValueOfCTStatus();
 		}
 		
-		void MainForm_Timelaps_SetValueOfCTStatus()
+		void MainForm_Timelapse_SetValueOfCTStatus()
 		{
 		    uint totalMin;
-		    uint minTotolS;
+		    uint minTotalS;
 		    uint totalS;
 		    uint totalShootingNum;
 		    
 		    totalMin = (uint)( this.comboBoxCTHour.SelectedIndex * 60 ) ;
-		    minTotolS = ((uint)this.comboBoxCTSMin.SelectedIndex + totalMin) * 60 ;
-		    totalS = (uint)this.comboBoxCTSSec.SelectedIndex + minTotolS;
+		    minTotalS = ((uint)this.comboBoxCTSMin.SelectedIndex + totalMin) * 60 ;
+		    totalS = (uint)this.comboBoxCTSSec.SelectedIndex + minTotalS;
 		    totalShootingNum = (uint)this.numericCTNumber.Value ;
 		    labelCTStatus.Text = String.Format(" {0:d}  {1:d}/{2:d} ", totalS, 1, totalShootingNum);
 		    labelCTStatus.Update();
 		}
 
-		void MainForm_Timelaps_startTimer()
+		void MainForm_Timelapse_startTimer()
 		{
-		    Timelaps_AutoEvent = new System.Threading.AutoResetEvent(false);
+		    Timelapse_AutoEvent = new System.Threading.AutoResetEvent(false);
 
-		    System.Threading.TimerCallback timerDelegate = new System.Threading.TimerCallback(MainForm_Timelaps_Tick);
+		    System.Threading.TimerCallback timerDelegate = new System.Threading.TimerCallback(MainForm_Timelapse_Tick);
 
-		    Timelaps_StateTimer = new System.Threading.Timer(timerDelegate, Timelaps_AutoEvent, 1000, 1000);
+		    Timelapse_StateTimer = new System.Threading.Timer(timerDelegate, Timelapse_AutoEvent, 1000, 1000);
 		}
 
-		void MainForm_Timelaps_stopTimer()
+		void MainForm_Timelapse_stopTimer()
 		{
-		    if ( null != Timelaps_StateTimer )
+		    if ( null != Timelapse_StateTimer )
 		    {
-		        Timelaps_AutoEvent.WaitOne( 500 , false );
-		        Timelaps_StateTimer.Dispose();
+		        Timelapse_AutoEvent.WaitOne( 500 , false );
+		        Timelapse_StateTimer.Dispose();
 		    }
 		    this.btnCTStart.Text = rm.GetString("MF_START_BTN");
 		}
 		
-		unsafe void MainForm_Timelaps_Tick(object state)
+		unsafe void MainForm_Timelapse_Tick(object state)
 		{
 		    uint nowShot, totalShot, leftSec;
 		
@@ -347,27 +347,27 @@ namespace WelriVan
 		    if( nowShot >= totalShot )
 		    {
 		        // last shot done: no more ticks, then the stop branch of the start/stop button
-		        Timelaps_StateTimer.Change( System.Threading.Timeout.Infinite , System.Threading.Timeout.Infinite );
+		        Timelapse_StateTimer.Change( System.Threading.Timeout.Infinite , System.Threading.Timeout.Infinite );
 		        ((System.Threading.AutoResetEvent)state).Set();
-		        this.BeginInvoke( new EventHandler( MainForm_Timelaps_buttonCTStartStop_Click ) , this.btnCTStart , EventArgs.Empty );
+		        this.BeginInvoke( new EventHandler( MainForm_Timelapse_buttonCTStartStop_Click ) , this.btnCTStart , EventArgs.Empty );
 		    }
 		}
 		
-		void MainForm_Timelaps_buttonCTStartStop_Click(object sender, EventArgs e)
+		void MainForm_Timelapse_buttonCTStartStop_Click(object sender, EventArgs e)
 		{
 		    bool showExit = true ;
 		    if( this.btnCTStart.Text.CompareTo(rm.GetString("MF_TAB_CAP_TL_START")) == 0 )
 		    {
 		        uint totalISec;
 		        uint totalMin;
-		        uint minTotolS;
+		        uint minTotalS;
 		        uint totalS;
 		        uint totalShootingNum;
 		        uint displayLCD;
 		
 		        totalMin = (uint)( this.comboBoxCTHour.SelectedIndex * 60 ) ;
-		        minTotolS = ((uint)this.comboBoxCTSMin.SelectedIndex + totalMin) * 60 ;
-		        totalS = (uint)this.comboBoxCTSSec.SelectedIndex + minTotolS;
+		        minTotalS = ((uint)this.comboBoxCTSMin.SelectedIndex + totalMin) * 60 ;
+		        totalS = (uint)this.comboBoxCTSSec.SelectedIndex + minTotalS;
 		        totalShootingNum = (uint)this.numericCTNumber.Value ;
 		        totalMin = (uint)( this.comboBoxCTIMin.SelectedIndex * 60 ) ;
 		        totalISec = (uint)this.comboBoxCTISec.SelectedIndex + totalMin;
@@ -386,7 +386,7 @@ namespace WelriVan
 		        {
 		            this.btnCTStart.Text = rm.GetString("MF_TAB_CAP_TL_STOP");
 		            Delegate_Timer_V_Tick_ChangeStatus = new Delegate_Timer_Tick_ChangeStatus( MainForm_Timer_Tick_ChangeStatus );
-		            MainForm_Timelaps_startTimer();
+		            MainForm_Timelapse_startTimer();
 		            MainForm_Common_SetMainFormStatusAfterStart( false , (int)CANNONCONSTANTS.MODE_COMMONTAB );
 		        }
 		    }
@@ -394,17 +394,17 @@ namespace WelriVan
 		    {
 		        this.btnCTStart.Enabled = false;
 		        Module1.Action_TimeLapseDelete();
-		        MainForm_Timelaps_stopTimer();
+		        MainForm_Timelapse_stopTimer();
 		        this.btnCTStart.Text = rm.GetString("MF_TAB_CAP_TL_START");
 		        MainForm_Common_SetMainFormStatusAfterStart( true , (int)CANNONCONSTANTS.MODE_COMMONTAB );
-		        MainForm_Timelaps_SetValueOfCTStatus();
+		        MainForm_Timelapse_SetValueOfCTStatus();
 		        this.btnCTStart.Enabled = true;
 		    }
 		}
 		
-		void MainForm_Timelaps_comboBox_SelectedIndexChanged(object sender, EventArgs e)
+		void MainForm_Timelapse_comboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			MainForm_Timelaps_SetValueOfCTStatus();
+			MainForm_Timelapse_SetValueOfCTStatus();
 		}
 		
 		void MainForm_Timer_Tick_ChangeStatus(uint leftSec,uint curNum,uint totalNum)
@@ -435,8 +435,8 @@ namespace WelriVan
 		
 		void MainForm_Bulb_buttonCBStartStop_Click(object sender, EventArgs e)
 		{
-		    tmp_Bulb_Status = Buld_status ? 1 : 0;
-		    if (Continus_status == true)
+		    tmp_Bulb_Status = Bulb_status ? 1 : 0;
+		    if (Continuous_status == true)
 		    {
 		        MyMessageBox1.SetString(rm.GetString("MF_TAB_CAP_ERR_BULB"));
 		        MyMessageBox1.ShowDialog();
@@ -828,7 +828,7 @@ namespace WelriVan
 		
 		void MainForm_ConfigPanel_Detail_BtnOK_Click(object sender, EventArgs e)
 		{
-		    MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainFrom();
+		    MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainForm();
 		
 		    this.verPanelConfig.Show();
 		    this.verPanelConfigDetail.Hide();
@@ -840,9 +840,9 @@ namespace WelriVan
 		    this.verPanelConfigDetail.Hide();
 		}
 		
-		void MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainFrom()
+		void MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainForm()
 		{
-		    System.ValueType selected = MainForm_ConfigPanel_Detail_GetISelectedtemIndex();
+		    System.ValueType selected = MainForm_ConfigPanel_Detail_GetSelectedItemIndex();
 		    if( null != selected && MainForm_Common_SetConfigCurrent( Config_CurrentConfigBtnIndex , (int)selected ) == 0 )
 		    {
 		        MainForm_Common_UpdateConfig_fromComboboxtoBtn( Config_CurrentConfigBtnIndex );
@@ -865,7 +865,7 @@ namespace WelriVan
 		
 		void MainForm_ConfigPanel_Detail_DBClick(object sender, MouseEventArgs e)
 		{
-		    MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainFrom();
+		    MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainForm();
 		    this.verPanelConfig.Show();
 		    this.verPanelConfigDetail.Hide();
 		}
@@ -886,7 +886,7 @@ namespace WelriVan
 		    return listViewItem.Text;
 		}
 		
-		System.ValueType MainForm_ConfigPanel_Detail_GetISelectedtemIndex()
+		System.ValueType MainForm_ConfigPanel_Detail_GetSelectedItemIndex()
 		{
 		    if ( this.verPanelConfigDetail_listview1.SelectedItems.Count > 0 )
 		    {
@@ -905,8 +905,8 @@ namespace WelriVan
 		        System.Windows.Forms.ListViewItem[] listViewItems = new System.Windows.Forms.ListViewItem[itemCount];
 		        for ( i = 0 ; i < itemCount ; ++i )
 		        {
-		            System.Windows.Forms.ListViewItem listViwItem = new System.Windows.Forms.ListViewItem(listItems[i]);
-		            listViewItems.SetValue( listViwItem , i );
+		            System.Windows.Forms.ListViewItem listViewItem = new System.Windows.Forms.ListViewItem(listItems[i]);
+		            listViewItems.SetValue( listViewItem , i );
 		        }
 		        this.verPanelConfigDetail_listview1.Items.AddRange(listViewItems);
 		    }
@@ -997,7 +997,7 @@ namespace WelriVan
 		    }
 		}
 		
-		System.ValueType MainForm_Common_GetModeConfigpId(string instr)
+		System.ValueType MainForm_Common_GetModeConfigId(string instr)
 		{
 		    int i;
 		    int id;
@@ -1050,13 +1050,13 @@ namespace WelriVan
 		        this.tabPageHDR.Enabled = true;
 		    }
 		
-		    if( false == MainForm_BARCK_InitBARCKET() )
+		    if( false == MainForm_BRACK_InitBRACKET() )
 		    {
-		        this.tabPageBarcketing.Enabled = false;
+		        this.tabPageBracketing.Enabled = false;
 		    }
 		    else
 		    {
-		        this.tabPageBarcketing.Enabled = true;
+		        this.tabPageBracketing.Enabled = true;
 		    }
 		
 		    // disable bulb tab when it is not manual mode
@@ -1068,7 +1068,7 @@ namespace WelriVan
 		    else
 		    {
 		        this.tabPageBulb.Enabled = true;
-		        if( true == Buld_status )
+		        if( true == Bulb_status )
 		        {
 		            this.buttonMovie.Enabled = false;
 		        }
@@ -1079,7 +1079,7 @@ namespace WelriVan
 		    }
 		    
 		    // disenable Timelapse tab when it is in bulb status
-		    if( false == Continus_status && false == Buld_status )
+		    if( false == Continuous_status && false == Bulb_status )
 		    {
 		        if( false == this.tabPageTimeLapse.Enabled )
 		        {

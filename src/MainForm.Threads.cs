@@ -239,16 +239,16 @@ namespace WelriVan
                             th.Start();
                         }
                         break;
-                    // Barcket
+                    // Bracket
                     case 6:
                         {
                             Feature_ThreadCtrl = true;
-                            Delegate_Feature_V_Barcket_ChangeCPStatus = new Delegate_Feature_Barcket_ChangeCPStatus(
-                                MainForm_Feature_Barcket_ChangeCPStatus);
-                            Delegate_Feature_V_Barcket_UpdateMainForm = new Delegate_Feature_Barcket_UpdateMainForm(
-                                MainForm_Feature_Barcket_UpdateMainForm);
+                            Delegate_Feature_V_Bracket_ChangeCPStatus = new Delegate_Feature_Bracket_ChangeCPStatus(
+                                MainForm_Feature_Bracket_ChangeCPStatus);
+                            Delegate_Feature_V_Bracket_UpdateMainForm = new Delegate_Feature_Bracket_UpdateMainForm(
+                                MainForm_Feature_Bracket_UpdateMainForm);
 
-                            Thread th = new Thread(new ThreadStart(MainForm_Feature_Barcket_ThreadMain));
+                            Thread th = new Thread(new ThreadStart(MainForm_Feature_Bracket_ThreadMain));
                             Feature_Thread = th;
                             th.Start();
                         }
@@ -293,7 +293,7 @@ namespace WelriVan
         private void MainForm_Feature_HDR_ThreadMain()
         {
             String strProperty = comboBoxCHProperty.Text;
-            int id = (int)MainForm_Common_GetModeConfigpId(strProperty);
+            int id = (int)MainForm_Common_GetModeConfigId(strProperty);
             int baseIndex = comboBoxCHStart.SelectedIndex;
             int step = Convert.ToInt32(comboBoxCHStep.Text);
             int total = comboBoxCHNumber.SelectedIndex + 1;
@@ -320,10 +320,10 @@ namespace WelriVan
         /// <summary>
         /// Bracketing: shots around the start value, step values apart; the start value again at the end
         /// </summary>
-        private void MainForm_Feature_Barcket_ThreadMain()
+        private void MainForm_Feature_Bracket_ThreadMain()
         {
             String strProperty = comboBoxCPProperty.Text;
-            int id = (int)MainForm_Common_GetModeConfigpId(strProperty);
+            int id = (int)MainForm_Common_GetModeConfigId(strProperty);
             int start = comboBoxCPStart.SelectedIndex;
             int step = comboBoxCPStep.SelectedIndex + 1;
             int total = comboBoxCPNumber.SelectedIndex * 2 + 1;
@@ -335,13 +335,13 @@ namespace WelriVan
                 {
                     break;
                 }
-                this.BeginInvoke(Delegate_Feature_V_Barcket_ChangeCPStatus, num, strProperty, comboBoxCPStart.Items[index].ToString());
+                this.BeginInvoke(Delegate_Feature_V_Bracket_ChangeCPStatus, num, strProperty, comboBoxCPStart.Items[index].ToString());
                 MainForm_Common_Capture();
             }
             MainForm_Common_SetConfigCurrent(id, start);
             if (Feature_ThreadCtrl)
             {
-                this.BeginInvoke(Delegate_Feature_V_Barcket_UpdateMainForm);
+                this.BeginInvoke(Delegate_Feature_V_Bracket_UpdateMainForm);
             }
             Feature_Thread = null;
         }
@@ -405,10 +405,10 @@ namespace WelriVan
         /// <param name="num1">[IN] Imaging number</param>
         /// <param name="num2">[IN] Total number of images</param>
         /// <param name="strProperty">[IN] Property name to be changed</param>
-        /// <param name="strOpention">[IN] Changed property value cue</param>
-        private void MainForm_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOpention)
+        /// <param name="strOption">[IN] Changed property value cue</param>
+        private void MainForm_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOption)
         {
-            labelCHStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num1, num2, strProperty, strOpention);
+            labelCHStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num1, num2, strProperty, strOption);
             labelCHStatus.Update();
         }
 
@@ -427,19 +427,19 @@ namespace WelriVan
         /// </summary>
         /// <param name="num">[IN] Imaging number</param>
         /// <param name="strProperty">[IN] Property name to be changed</param>
-        /// <param name="strOpention">[IN] Changed property value cue</param>
-        private void MainForm_Feature_Barcket_ChangeCPStatus(Int32 num, String strProperty, String strOpention)
+        /// <param name="strOption">[IN] Changed property value cue</param>
+        private void MainForm_Feature_Bracket_ChangeCPStatus(Int32 num, String strProperty, String strOption)
         {
-            labelCPStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num, comboBoxCPNumber.SelectedIndex * 2 + 1, strProperty, strOpention);
+            labelCPStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num, comboBoxCPNumber.SelectedIndex * 2 + 1, strProperty, strOption);
             labelCPStatus.Update();
         }
 
         /// <summary>
         /// Main form update(the processing of final after finishing feature)
         /// </summary>
-        private void MainForm_Feature_Barcket_UpdateMainForm()
+        private void MainForm_Feature_Bracket_UpdateMainForm()
         {
-            MainForm_BARCK_SetValueOfCPStatus();
+            MainForm_BRACK_SetValueOfCPStatus();
             MainForm_Common_SetMainFormStatusAfterStart(true, 0);
             this.Update();
         }
@@ -549,7 +549,7 @@ namespace WelriVan
                             this.BeginInvoke(new MethodInvoker(delegate { labelCameraName.Text = cameraName; }));
                         }
                         Monitor_OldModeConfig = Array.IndexOf(new String((sbyte*)config.values.valueList).Split(','), mode);
-                        Buld_status = (mode == "Bulb");
+                        Bulb_status = (mode == "Bulb");
                         this.BeginInvoke(Delegate_Thread_V_Monitor_TabChange, mode, 0);
                     }
                 }

@@ -83,10 +83,10 @@ namespace WelriVan
         internal unsafe extern static int Action_CheckEvent(uint* p_FocusReset);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
-        internal unsafe extern static int Action_ConnectToAP(sbyte* p_BSSID, sbyte f_security, sbyte* p_ssid);
+        internal unsafe extern static int Action_ConnectToAP(sbyte* p_password, sbyte f_security, sbyte* p_ssid);
 
         [DllImport("welrivan", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-        internal unsafe extern static int Action_DeleteFile(sbyte* p_IamgeFile);
+        internal unsafe extern static int Action_DeleteFile(sbyte* p_ImageFile);
 
         [DllImport("welrivan", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
         internal extern static int Action_DisConnectFromAP();
@@ -122,7 +122,7 @@ namespace WelriVan
         internal unsafe static extern int Action_GetPreviewWithFocus(sbyte** p_image, uint* p_imageSize, uint* p_imageFrameSize, _CameraFocus* p_camera_focus);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
-        internal unsafe extern static int Action_GetThumbnail(sbyte* p_IamgeFile, sbyte** p_ThumbBuf, uint* p_ThumbBufSize);
+        internal unsafe extern static int Action_GetThumbnail(sbyte* p_ImageFile, sbyte** p_ThumbBuf, uint* p_ThumbBufSize);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int Action_GetVendor();
@@ -192,7 +192,7 @@ namespace WelriVan
 
         #endregion Pinvoke functions
 
-        internal static bool rotate_check_is_first_run = true;
+        internal static bool bracket_is_first_run = true;
         internal static char[] w_s_DownFileName;
         internal static uint s_SavedSize;
         internal static uint s_TotalSize;

@@ -111,7 +111,7 @@ namespace WelriVan
 			this.label_status.Name = "label_status";
 			this.label_status.Size = new System.Drawing.Size(54, 12);
 			this.label_status.TabIndex = 8;
-			this.label_status.Click += new EventHandler(this.Panel1_Click);
+			this.label_status.Click += new EventHandler(this.NetWork_Click);
 			this.label_status.MouseEnter += new EventHandler(this.NetWork_MouseEnter);
 			this.label_status.MouseLeave += new EventHandler(this.NetWork_MouseLeave);
 			this.Ssid.BackColor = Color.Transparent;
@@ -120,7 +120,7 @@ namespace WelriVan
 			this.Ssid.Name = "Ssid";
 			this.Ssid.Size = new System.Drawing.Size(187, 16);
 			this.Ssid.TabIndex = 7;
-			this.Ssid.Click += new EventHandler(this.Panel1_Click);
+			this.Ssid.Click += new EventHandler(this.NetWork_Click);
 			this.Ssid.MouseEnter += new EventHandler(this.NetWork_MouseEnter);
 			this.Ssid.MouseLeave += new EventHandler(this.NetWork_MouseLeave);
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -137,13 +137,13 @@ namespace WelriVan
 			this.ForeColor = Color.White;
 			base.Name = "NetWorkItem";
 			base.Size = new System.Drawing.Size(385, 33);
-			base.Click += new EventHandler(this.Panel1_Click);
+			base.Click += new EventHandler(this.NetWork_Click);
 			base.MouseEnter += new EventHandler(this.NetWork_MouseEnter);
 			base.MouseLeave += new EventHandler(this.NetWork_MouseLeave);
 			((ISupportInitialize)this.pictureBox_Wifi).EndInit();
 			base.ResumeLayout(false);
 		}
-		private void Panel1_Click(object sender, EventArgs e)
+		private void NetWork_Click(object sender, EventArgs e)
 		{
 			Color backColor = Color.FromArgb(255, 87, 133, 233);
 			this.BackColor = backColor;
@@ -176,7 +176,7 @@ namespace WelriVan
 			}
 			this.myProgressBar.showUpdateProgress();
 		}
-		private void StratProgressBarThread()
+		private void StartProgressBarThread()
 		{
 			ThreadStart start = new ThreadStart(this.ShowProgressBar);
 			this.myProgressBar = null;
@@ -222,7 +222,7 @@ namespace WelriVan
 				}
 			}
 			this.disableNetwork(false);
-			this.StratProgressBarThread();
+			this.StartProgressBarThread();
 			if (this.operationType == 0)
 			{
 				byte[] ssid = System.Text.Encoding.UTF8.GetBytes(this.ssidStr + "\0");

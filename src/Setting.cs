@@ -74,7 +74,7 @@ namespace WelriVan
         public DelegateGetThumbPicPath_Setting Delegate_ThumbPicPath;
         private System.Windows.Forms.Label labelGrid;
         private System.Windows.Forms.Button buttonOpenFolder;
-        private System.Windows.Forms.Button button_UpdateFireware;
+        private System.Windows.Forms.Button button_UpdateFirmware;
         private System.Windows.Forms.Label labelFirmVer;
         private System.Windows.Forms.Label labelFirmVer2;
         private System.Windows.Forms.Label labelAppVer;
@@ -131,7 +131,7 @@ namespace WelriVan
             this.labelImageSavePath = new System.Windows.Forms.Label();
             this.labelSCopyRight = new System.Windows.Forms.Label();
             this.folderBrowserDialogS = new System.Windows.Forms.FolderBrowserDialog();
-            this.button_UpdateFireware = new System.Windows.Forms.Button();
+            this.button_UpdateFirmware = new System.Windows.Forms.Button();
             this.labelFirmVer = new System.Windows.Forms.Label();
             this.labelFirmVer2 = new System.Windows.Forms.Label();
             this.labelAppVer = new System.Windows.Forms.Label();
@@ -607,21 +607,21 @@ namespace WelriVan
             this.labelSCopyRight.TabIndex = 6;
             this.labelSCopyRight.Text = "COPYRIGHT";
             // 
-            // button_UpdateFireware
+            // button_UpdateFirmware
             // 
-            this.button_UpdateFireware.Enabled = false;
-            this.button_UpdateFireware.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
-            this.button_UpdateFireware.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.button_UpdateFireware.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.button_UpdateFireware.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.button_UpdateFireware.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button_UpdateFireware.Location = new System.Drawing.Point(488, 122);
-            this.button_UpdateFireware.Name = "button_UpdateFireware";
-            this.button_UpdateFireware.Size = new System.Drawing.Size(130, 23);
-            this.button_UpdateFireware.TabIndex = 9;
-            this.button_UpdateFireware.Text = "UPDATE_BTN";
-            this.button_UpdateFireware.UseVisualStyleBackColor = true;
-            this.button_UpdateFireware.Click += new System.EventHandler(this.button_UpdateFireware_Click);
+            this.button_UpdateFirmware.Enabled = false;
+            this.button_UpdateFirmware.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+            this.button_UpdateFirmware.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.button_UpdateFirmware.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.button_UpdateFirmware.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.button_UpdateFirmware.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.button_UpdateFirmware.Location = new System.Drawing.Point(488, 122);
+            this.button_UpdateFirmware.Name = "button_UpdateFirmware";
+            this.button_UpdateFirmware.Size = new System.Drawing.Size(130, 23);
+            this.button_UpdateFirmware.TabIndex = 9;
+            this.button_UpdateFirmware.Text = "UPDATE_BTN";
+            this.button_UpdateFirmware.UseVisualStyleBackColor = true;
+            this.button_UpdateFirmware.Click += new System.EventHandler(this.button_UpdateFirmware_Click);
             // 
             // labelFirmVer
             // 
@@ -657,7 +657,7 @@ namespace WelriVan
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(110)))), ((int)(((byte)(110)))), ((int)(((byte)(110)))));
             this.ClientSize = new System.Drawing.Size(677, 508);
             this.Controls.Add(this.labelAppVer);
-            this.Controls.Add(this.button_UpdateFireware);
+            this.Controls.Add(this.button_UpdateFirmware);
             this.Controls.Add(this.labelFirmVer);
             this.Controls.Add(this.labelFirmVer2);
             this.Controls.Add(this.labelSCopyRight);
@@ -1380,7 +1380,7 @@ namespace WelriVan
             //Firmware
             this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER");
             this.labelFirmVer2.Text = rm.GetString("SF_WITH_FIRMWARE_VER") + 2.438;
-            this.button_UpdateFireware.Text = rm.GetString("SF_FIRMWARE_UPDATE_BTN");
+            this.button_UpdateFirmware.Text = rm.GetString("SF_FIRMWARE_UPDATE_BTN");
             //Application
             this.labelAppVer.Text = rm.GetString("SF_APP_VER") + "3.2.1";
 
@@ -1395,16 +1395,16 @@ namespace WelriVan
             if (Module1.Action_GetFirmwareVersion(&firmwareVersion) == 0)
             {
                 this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER") + firmwareVersion;
-                this.button_UpdateFireware.Enabled = (firmwareVersion < 2.438);
+                this.button_UpdateFirmware.Enabled = (firmwareVersion < 2.438);
             }
             else
             {
                 this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER");
-                this.button_UpdateFireware.Enabled = false;
+                this.button_UpdateFirmware.Enabled = false;
             }
         }
 
-        private unsafe void button_UpdateFireware_Click(object sender, System.EventArgs e)
+        private unsafe void button_UpdateFirmware_Click(object sender, System.EventArgs e)
         {
             int ret = -1;
             try

@@ -491,10 +491,10 @@ int Action_DownloadFile(char *p_ImageFile, DownloadCallback callback)
     return done == (unsigned)st.st_size ? 0 : 2;
 }
 
-int Action_DeleteFile(char *p_IamgeFile)
+int Action_DeleteFile(char *p_ImageFile)
 {
     char path[2048];
-    card_path(path, sizeof path, p_IamgeFile);
+    card_path(path, sizeof path, p_ImageFile);
     return unlink(path) == 0 ? 0 : 1;
 }
 
@@ -737,14 +737,14 @@ int Action_GetConnectApInfo(char *p_BaseStation)
     return ret;
 }
 
-/* p_BSSID carries the network key; a secured network refuses a wrong one */
-int Action_ConnectToAP(char *p_BSSID, char f_security, char *p_ssid)
+/* a secured network refuses a wrong password */
+int Action_ConnectToAP(char *p_password, char f_security, char *p_ssid)
 {
     int ret = 1;
     pthread_mutex_lock(&lock);
     for (int i = 0; i < S.nwifi; i++)
         if (strcmp(S.wifi[i].name, p_ssid) == 0) {
-            ret = S.wifi[i].sec != 0 && strcmp(S.wifi[i].pwd, p_BSSID ? p_BSSID : "") != 0 ? 2 : 0;
+            ret = S.wifi[i].sec != 0 && strcmp(S.wifi[i].pwd, p_password ? p_password : "") != 0 ? 2 : 0;
             if (ret == 0) S.connected = i;
         }
     pthread_mutex_unlock(&lock);

@@ -44,20 +44,20 @@ namespace WelriVan.Tests
             using (Harness h = new Harness(d => d.Replace("vendor=0", "vendor=1").Replace("property=drivemode|Single|", "property=drivemode|Continuous|")))
             {
                 Settings(h, false, false);
-                ComboBox burst = h.Get<ComboBox>("comboBox_Continous_Num");
+                ComboBox burst = h.Get<ComboBox>("comboBox_Continuous_Num");
                 h.Until(() => burst.Visible);
                 Assert.Equal("3", burst.Text);
                 burst.SelectedIndex = 1;
                 Button capture = h.Get<Button>("buttonCDCapture");
                 capture.PerformClick();
                 Assert.Equal("Stop", capture.Text);
-                Assert.True(h.Get<bool>("Continus_status"));
+                Assert.True(h.Get<bool>("Continuous_status"));
                 h.Until(() => h.CardFiles().Length == 2);
                 h.Pump(800);
                 Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0002.JPG" }, h.CardFiles());
                 capture.PerformClick();
                 Assert.Equal("Capture", capture.Text);
-                Assert.False(h.Get<bool>("Continus_status"));
+                Assert.False(h.Get<bool>("Continuous_status"));
             }
         }
 

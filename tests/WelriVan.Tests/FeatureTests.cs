@@ -67,7 +67,7 @@ namespace WelriVan.Tests
         {
             using (Harness h = new Harness(d => d.Replace("property=mode|M|", "property=mode|Av|")))
             {
-                Tab(h, "btnTabBarcketing");
+                Tab(h, "btnTabBracketing");
                 h.Until(() => h.Get<ComboBox>("comboBoxCPProperty").Items.Count > 0);
                 Assert.Equal("Exposure", h.Get<ComboBox>("comboBoxCPProperty").Text);
                 Assert.Equal("0", h.Get<ComboBox>("comboBoxCPStart").Text);
@@ -88,7 +88,7 @@ namespace WelriVan.Tests
         {
             using (Harness h = new Harness())
             {
-                Tab(h, "btnTabBarcketing");
+                Tab(h, "btnTabBracketing");
                 h.Until(() => h.Get<ComboBox>("comboBoxCPProperty").Items.Count > 0);
                 // M: shutter speed and aperture; the aperture is chosen
                 ComboBox property = h.Get<ComboBox>("comboBoxCPProperty");

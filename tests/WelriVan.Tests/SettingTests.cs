@@ -60,12 +60,12 @@ namespace WelriVan.Tests
             using (Harness h = new Harness())
             {
                 Setting setting = h.Form.Dlg_Setting;
-                Button update = Harness.Get<Button>(setting, "button_UpdateFireware");
+                Button update = Harness.Get<Button>(setting, "button_UpdateFirmware");
                 setting.infoRefresh();
                 Assert.True(update.Enabled);
                 Assert.Equal("Firmware version: 2.401", Harness.Get<Label>(setting, "labelFirmVer").Text);
 
-                h.AnswerDialogs(() => Harness.Call(setting, "button_UpdateFireware_Click", update, EventArgs.Empty));
+                h.AnswerDialogs(() => Harness.Call(setting, "button_UpdateFirmware_Click", update, EventArgs.Empty));
                 Assert.Equal(new[] { "The firmware was updated." }, h.Messages.ToArray());
                 double version;
                 Module1.Action_GetFirmwareVersion(&version);

@@ -12,7 +12,7 @@ namespace WelriVan.Tests
             {
                 h.Until(() => h.Get<Label>("labelCM").Text == "M");
                 Assert.Equal("Shutter: 1/125", h.Get<Button>("buttonShutterSpeed").Text);
-                Assert.Equal("Aperture: 5.6", h.Get<Button>("buttonApertune").Text);
+                Assert.Equal("Aperture: 5.6", h.Get<Button>("buttonAperture").Text);
                 Assert.Equal("Quality: JPEG Large", h.Get<Button>("buttonImageQuality").Text);
                 Assert.True(h.Get<Button>("buttonISO").Enabled);
                 // a property the camera lacks: its button is disabled and shows only the name
