@@ -261,10 +261,9 @@ namespace WelriVan
 
 		private void InitializeUI()
 		{
-			ResourceManager loader = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
-			this.rm = loader;
+			this.rm = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
 
-			this.label_security.Text = loader.GetString("NW_OTHER_SECURITY");
+			this.label_security.Text = this.rm.GetString("NW_OTHER_SECURITY");
 			this.label_password.Text = this.rm.GetString("NW_OTHER_PWD");
 			this.label_name.Text = this.rm.GetString("NW_OTHER_NAME");
 			this.label_note.Text = this.rm.GetString("NW_OTHER_INFO");

@@ -10,9 +10,9 @@ namespace WelriVan
     public delegate void DelegateOpenNetworkWindows();
     public delegate string DelegateGetThumbPicPath_Setting();
 
-    public delegate void Delegate_Feature_Focus_ChangeCFStatus(Int32 num1, Int32 num2);
+    public delegate void Delegate_Feature_Focus_ChangeCFStatus(Int32 curNum, Int32 totalNum);
     public delegate void Delegate_Feature_Focus_UpdateMainForm([MarshalAs(UnmanagedType.U1)] Boolean lvStat);
-    public delegate void Delegate_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOption);
+    public delegate void Delegate_Feature_HDR_ChangeCHStatus(Int32 curNum, Int32 totalNum, String strProperty, String strOption);
     public delegate void Delegate_Feature_HDR_UpdateMainForm();
     public delegate void Delegate_Feature_Bracket_ChangeCPStatus(Int32 num, String strProperty, String strOption);
     public delegate void Delegate_Feature_Bracket_UpdateMainForm();

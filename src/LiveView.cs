@@ -238,8 +238,7 @@ namespace WelriVan
             xOffset -= LV_subView_picture.Width;
             yOffset -= LV_subView_picture.Height;
 
-            Point tmpPoint = new Point(xOffset, yOffset);
-            LV_subView_picture.Location = tmpPoint;
+            LV_subView_picture.Location = new Point(xOffset, yOffset);
         }
 
         /// <summary>
@@ -267,7 +266,7 @@ namespace WelriVan
 
         private void LV_ToggleGrid(object sender, EventArgs e)
         {
-            gridOpenFlag = gridOpenFlag ? false : true;
+            gridOpenFlag = !gridOpenFlag;
         }
 
         /// <summary>
@@ -349,10 +348,6 @@ namespace WelriVan
         {
             try
             {
-                Image imgSource = b;
-
-                System.Drawing.Imaging.ImageFormat thisFormat = b.RawFormat;
-
                 int sW = 0, sH = 0;
 
 
@@ -395,8 +390,7 @@ namespace WelriVan
                 RectangleF recDest = new RectangleF(0, 0, sW, sH);
                 RectangleF recSource = new RectangleF(0, 0, b.Width, b.Height);
 
-                GraphicsUnit units = GraphicsUnit.Pixel;
-                g.DrawImage(imgSource, recDest, recSource, GraphicsUnit.Pixel);
+                g.DrawImage(b, recDest, recSource, GraphicsUnit.Pixel);
                 g.Dispose();
                 return outBmp;
             }

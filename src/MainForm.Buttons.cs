@@ -29,10 +29,9 @@ namespace WelriVan
 
         private void MainForm_InitializeUI()
         {
-            ResourceManager resourceManager = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
-            this.rm = resourceManager;
+            this.rm = new ResourceManager("WelriVan.UI", Assembly.GetExecutingAssembly());
 
-            this.Text = resourceManager.GetString("MF_TITLE");
+            this.Text = this.rm.GetString("MF_TITLE");
             this.btnTabBulb.Text = this.rm.GetString("MF_TAB_CAP_BULB_BTN");
             this.btnTabTimeLapse.Text = this.rm.GetString("MF_TAB_CAP_TL_BTN");
             this.btnTabFocusStack.Text = this.rm.GetString("MF_TAB_CAP_FS_BTN");
@@ -259,8 +258,7 @@ namespace WelriVan
 
         private void MainForm_comboBox_Continuous_SelectedIndexChange(object sender, EventArgs e)
         {
-            bool comboBox_Continuous_Visible_true= true;
-            if (this.comboBox_Continuous_Num.Visible == comboBox_Continuous_Visible_true)
+            if (this.comboBox_Continuous_Num.Visible)
             {
                 int contin_num = this.comboBox_Continuous_Num.SelectedIndex + 1;
                 if ((Module1.Action_GetVendor() == 1)
@@ -287,8 +285,7 @@ namespace WelriVan
             }
 
             yPoint = y - this.myNetWork.Height;
-            int height = this.Height;
-            yPoint += height;
+            yPoint += this.Height;
 
             myNetWork.AddItem();
             Point p = new Point(xPoint, yPoint);
@@ -305,12 +302,11 @@ namespace WelriVan
 
         private void MainForm_TabButton_Click(object sender, EventArgs e)
         {
-            bool g_connect_status = true;            
             Button selectButton = (Button)sender;            
             int selectID = Convert.ToInt32(selectButton.Tag);
-            if ((selectID != this.CurSelectIndex)&&(this.verPanelConfig.Enabled == g_connect_status))
+            if ((selectID != this.CurSelectIndex)&&(this.verPanelConfig.Enabled))
             {
-                Bitmap bitmap;
+                Image image;
                 this.MainForm_TabControlMain_SelectedIndexChanged(selectButton.Text);
                 switch (selectID)
                 {
@@ -338,35 +334,35 @@ namespace WelriVan
                 switch (this.CurSelectIndex)
                 {
                     case 0:
-                        bitmap = (Bitmap)this.btnTabTimeLapse.BackgroundImage;
+                        image = this.btnTabTimeLapse.BackgroundImage;
                         btnTabTimeLapse.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelTimeLapse.Visible = false;
                         break;
                     case 1:
-                        bitmap = (Bitmap)this.btnTabBulb.BackgroundImage;
+                        image = this.btnTabBulb.BackgroundImage;
                         btnTabBulb.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelBulb.Visible = false;                        
                         break;
                     case 2:
-                        bitmap = (Bitmap)this.btnTabFocusStack.BackgroundImage;
+                        image = this.btnTabFocusStack.BackgroundImage;
                         btnTabFocusStack.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelFocusStacking.Visible = false;
                         break;
                     case 3:
-                        bitmap = (Bitmap)btnTabHDR.BackgroundImage;                        
+                        image = btnTabHDR.BackgroundImage;                        
                         btnTabHDR.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelHDR.Visible = false;
                         break;
                     case 4:
-                        bitmap = (Bitmap)btnTabBracketing.BackgroundImage;
+                        image = btnTabBracketing.BackgroundImage;
                         btnTabBracketing.BackgroundImage = selectButton.BackgroundImage;
                         this.verPanelBracketing.Visible = false;
                         break;
                     default:
-                        bitmap = (Bitmap)selectButton.BackgroundImage;
+                        image = selectButton.BackgroundImage;
                         break;
                 }
-                selectButton.BackgroundImage = bitmap;
+                selectButton.BackgroundImage = image;
                 CurSelectIndex = selectID;                
             }
         }
@@ -408,7 +404,7 @@ namespace WelriVan
         {
             if (this.buttonCDLv.Text.CompareTo(this.rm.GetString("MF_TAB_CAP_LV_START")) == 0)
             {
-                if ((int)this.MainForm_LV_BeginLvThread(1) == 0)
+                if (this.MainForm_LV_BeginLvThread(1) == 0)
                 {
                     this.buttonCDLv.Text = this.rm.GetString("MF_TAB_CAP_LV_STOP");
                     this.buttonCDNear.Enabled = true;
@@ -459,16 +455,15 @@ namespace WelriVan
 
         private void MainForm_buttonCDNear_Click(object sender, EventArgs e)
         {
-            bool sFocusSize_3_state = true;
             uint focuspoint;
 
-            if (this.Dlg_Setting.radioButtonSFLarge.Checked == sFocusSize_3_state)
+            if (this.Dlg_Setting.radioButtonSFLarge.Checked)
             {
                 focuspoint = 3;
             }
             else
             {
-                if (this.Dlg_Setting.radioButtonSFMedium.Checked == sFocusSize_3_state)
+                if (this.Dlg_Setting.radioButtonSFMedium.Checked)
                     focuspoint = 2;
                 else
                     focuspoint = 1;
@@ -479,12 +474,11 @@ namespace WelriVan
 
         private void MainForm_buttonCDFar_Click(object sender, EventArgs e)
         {
-            bool isChecked_SizeLarge = true;
             uint focusPoint;
-            if (this.Dlg_Setting.radioButtonSFLarge.Checked == isChecked_SizeLarge){
+            if (this.Dlg_Setting.radioButtonSFLarge.Checked){
                 focusPoint = 6;
             }else{
-                if(this.Dlg_Setting.radioButtonSFMedium.Checked == isChecked_SizeLarge)                    
+                if(this.Dlg_Setting.radioButtonSFMedium.Checked)                    
                     focusPoint = 5;
                 else 
                     focusPoint = 4;
@@ -514,10 +508,8 @@ namespace WelriVan
         private void MainForm_buttonSetting_Click(object sender, EventArgs e)
         {
             int xPoint;
-            Point rPoint = this.Location;
-            int X = rPoint.X;
-            Point rPoint2 = this.Location;
-            int Y = rPoint2.Y;
+            int X = this.Location.X;
+            int Y = this.Location.Y;
 
             this.Dlg_Setting.infoRefresh();
             if ((X - this.Dlg_Setting.Width) < 0)
@@ -601,15 +593,13 @@ namespace WelriVan
 
         private bool MainForm_HDR_InitHDR()
         {
-            bool configConnectStatus = true;            
             string propListString = ""; 
             string modelConfigCurrentlyString = ""; 
             bool Config_Status = false;
-            modelConfigCurrentlyString = propListString;
             for (int i=1; i<4; i++){                
-                if (Config_ConfigBtnList[i].Enabled == configConnectStatus){
+                if (Config_ConfigBtnList[i].Enabled){
                     MainForm_Common_GetCurrentConfigBtnString(i);
-                    if((int)MainForm_Common_GetConfigChoiceCount(i)!=0){
+                    if(MainForm_Common_GetConfigChoiceCount(i)!=0){
                         modelConfigCurrentlyString += Config_ConfigBtnStringList[i] + ",";
                         Config_Status = true;
                     }                    
@@ -622,7 +612,6 @@ namespace WelriVan
                 {
                     if (itemCount > 0)
                     {                        
-                        int selectedIdx = this.comboBoxCHProperty.SelectedIndex;
                         for (int i = 0; i < itemCount; i++)
                         {
                             propListString += (this.comboBoxCHProperty.Items[i] + ",");
@@ -631,8 +620,7 @@ namespace WelriVan
                     if (modelConfigCurrentlyString != propListString)
                     {
                         this.comboBoxCHProperty.Items.Clear();                        
-                        string[] propList = new string[4];
-                        propList = modelConfigCurrentlyString.Split(new char[] { ',' });
+                        string[] propList = modelConfigCurrentlyString.Split(new char[] { ',' });
                         int j = 0;
                         if (0 < propList.Length)
                         {
@@ -640,9 +628,7 @@ namespace WelriVan
                             {
                                 if (!(propList[j] == ""))
                                 {
-                                    object[] obj = new object[1];
-                                    obj[0] = propList[j];
-                                    this.comboBoxCHProperty.Items.AddRange(obj);
+                                    this.comboBoxCHProperty.Items.Add(propList[j]);
                                 }   
                                 j++;
                             }
@@ -660,13 +646,13 @@ namespace WelriVan
 
         private void MainForm_HDR_InitHDRStart()
         {
-            int id = (int)this.MainForm_Common_GetModeConfigId(this.comboBoxCHProperty.Text);
+            int id = this.MainForm_Common_GetModeConfigId(this.comboBoxCHProperty.Text);
             if (id >= 0)
             {
                 int choiceCnt;
                 this.comboBoxCHStart.Items.Clear();
                 this.MainForm_Common_GetCurrentConfigBtnString (id);
-                choiceCnt = (int)this.MainForm_Common_GetConfigChoiceCount(id);
+                choiceCnt = this.MainForm_Common_GetConfigChoiceCount(id);
                 int c = 0;
                 if (0 < choiceCnt)
                 {
@@ -679,7 +665,7 @@ namespace WelriVan
                 }
                 if (this.comboBoxCHStart.Items.Count > 0)
                 {
-                    this.comboBoxCHStart.SelectedIndex = (int)this.MainForm_Common_GetConfigCurrent(id);
+                    this.comboBoxCHStart.SelectedIndex = this.MainForm_Common_GetConfigCurrent(id);
                 }
             }
         }
@@ -690,12 +676,7 @@ namespace WelriVan
             int index = this.comboBoxCHNumber.SelectedIndex + 1;
             string configProperty = this.comboBoxCHProperty.Text;
             string configStart = this.comboBoxCHStart.Text;
-            object[] args = new object[4];
-            args[0] = 1;
-            args[1] = index;
-            args[2] = configProperty;
-            args[3] = configStart;
-            this.labelCHStatus.Text = string.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", args);
+            this.labelCHStatus.Text = string.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", 1, index, configProperty, configStart);
             this.labelCHStatus.Update();
         }
 
@@ -722,12 +703,12 @@ namespace WelriVan
 
         private void MainForm_HDR_comboBoxCHStart_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int id = (int)this.MainForm_Common_GetModeConfigId (this.comboBoxCHProperty.Text);
-            if ((this.comboBoxCHStart.Text != "") && (int)this.MainForm_Common_GetConfigCurrent (id) != this.comboBoxCHStart.SelectedIndex)
+            int id = this.MainForm_Common_GetModeConfigId (this.comboBoxCHProperty.Text);
+            if ((this.comboBoxCHStart.Text != "") && this.MainForm_Common_GetConfigCurrent (id) != this.comboBoxCHStart.SelectedIndex)
             {
                 if (this.MainForm_Common_SetConfigCurrent(id, this.comboBoxCHStart.SelectedIndex) != 0)
                 {                    
-                    this.comboBoxCHStart.SelectedIndex = (int)this.MainForm_Common_GetConfigCurrent(id);
+                    this.comboBoxCHStart.SelectedIndex = this.MainForm_Common_GetConfigCurrent(id);
                     return;
                 }
                 else

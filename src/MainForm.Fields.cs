@@ -175,9 +175,9 @@ namespace WelriVan
         private Delegate_Gallery_UpdatePanel Delegate_Gallery_V_UpdatePanel;
 
         private System.Threading.Thread Push_Thread;
-        private System.ValueType Push_ThreadCtrl;
+        private bool Push_ThreadCtrl;
         private System.Threading.Thread Monitor_Thread;
-        private System.ValueType Monitor_ThreadCtrl;
+        private bool Monitor_ThreadCtrl;
         private int Monitor_OldModeConfig;
         private Delegate_Thread_Monitor_ChangeTab Delegate_Thread_V_Monitor_TabChange;
 
@@ -197,8 +197,7 @@ namespace WelriVan
             {
                 Rectangle rc = Screen.PrimaryScreen.Bounds;
                 int sWidth = rc.Width;
-                Rectangle rc2 = Screen.PrimaryScreen.Bounds;
-                int sHeight = rc2.Height;
+                int sHeight = rc.Height;
 
                 Point point = new Point((int)(sWidth * 0.6), (int)(sHeight * 0.1));
                 this.Location = point;     
@@ -206,13 +205,11 @@ namespace WelriVan
 
                 if (lanFontName == "Meiryo UI")
                 {
-                    Size sizeTemp = new Size(60, 21);
-                    panel1.Size = sizeTemp;
+                    panel1.Size = new Size(60, 21);
                 }
                 else
                 {
-                    Size sizeTemp = new Size(60, 19);
-                    panel1.Size = sizeTemp;
+                    panel1.Size = new Size(60, 19);
                 }
                 
                 this.Font = new Font(lanFontName, 9);

@@ -14,8 +14,6 @@ namespace WelriVan
 	{
 		bool MainForm_BRACK_InitBRACKET()
 		{
-		    bool isExit = true ;
-		    
 		    if( true == Module1.bracket_is_first_run )
 		    {
 		        Module1.bracket_is_first_run = false ;
@@ -31,8 +29,7 @@ namespace WelriVan
 		    string expoStr="";
 		    string tmpExpoStr="";
 		    bool isExpoExist = false;
-		    int itemIndex;
-		    string[] propertyInfo = new string[ 3 ];
+		    string[] propertyInfo;
 		    string cameraName;
 		    bool isManual = false;
 
@@ -44,10 +41,10 @@ namespace WelriVan
 		        mode = labelCM.Text;
 		        if( mode == "A" || mode == "Av" || mode == "AV" )
 		        {
-		            if( isExit == Config_ConfigBtnList[(int)ENUM_CONFIG_BTN.EXPOCOMP].Enabled )
+		            if( Config_ConfigBtnList[(int)ENUM_CONFIG_BTN.EXPOCOMP].Enabled )
 		            {
 		                MainForm_Common_GetCurrentConfigBtnString((int)ENUM_CONFIG_BTN.EXPOCOMP);
-		                if( 0 != (int)MainForm_Common_GetConfigChoiceCount((int)ENUM_CONFIG_BTN.EXPOCOMP) )
+		                if( 0 != MainForm_Common_GetConfigChoiceCount((int)ENUM_CONFIG_BTN.EXPOCOMP) )
 		                {
 		                    expoStr = expoStr + Config_ConfigBtnStringList[(int)ENUM_CONFIG_BTN.EXPOCOMP] + "," ;
 		                    isExpoExist = true ;
@@ -58,12 +55,12 @@ namespace WelriVan
 		        {
 		            for( i = (int)ENUM_CONFIG_BTN.SHUTTERSPEED ; i <= (int)ENUM_CONFIG_BTN.F_VALUE ; i++ )
 		            {
-		                if( isExit == Config_ConfigBtnList[i].Enabled )
+		                if( Config_ConfigBtnList[i].Enabled )
 		                {
-		                    MainForm_Common_GetCurrentConfigBtnString((int)i);
-		                    if( 0 != (int)MainForm_Common_GetConfigChoiceCount((int)i) )
+		                    MainForm_Common_GetCurrentConfigBtnString(i);
+		                    if( 0 != MainForm_Common_GetConfigChoiceCount(i) )
 		                    {
-		                        expoStr = expoStr + Config_ConfigBtnStringList[(int)i] + "," ;
+		                        expoStr = expoStr + Config_ConfigBtnStringList[i] + "," ;
 		                        isExpoExist = true ;
 		                    }
 		                }
@@ -79,7 +76,6 @@ namespace WelriVan
 		            itemsCount = this.comboBoxCPProperty.Items.Count ;
 		            if( itemsCount > 0 )
 		            {
-		                itemIndex = this.comboBoxCPProperty.SelectedIndex;
 		                for( i = 0 ; i < itemsCount ; i++ )
 		                {
 		                    tmpExpoStr = tmpExpoStr + this.comboBoxCPProperty.Items[i] + "," ;
@@ -89,9 +85,7 @@ namespace WelriVan
 		            if( expoStr != tmpExpoStr )
 		            {
 		                this.comboBoxCPProperty.Items.Clear();
-		                propertyInfo = new string[ 3 ];
-						char[] splitNeedle = { ',' };
-		                propertyInfo = expoStr.Split( splitNeedle );
+		                propertyInfo = expoStr.Split( ',' );
 		                for( i = 0 ; i < propertyInfo.Length ; i++ )
 		                {
 		                    if(  propertyInfo[i] != "" )
@@ -151,7 +145,7 @@ namespace WelriVan
 		
 		void MainForm_BRACK_Update_ComboBoxCPNumber()
 		{
-		    int showIndex,j,maxCBCPNumber, startCB, m, curIndex;
+		    int showIndex,maxCBCPNumber, startCB, m, curIndex;
 
 		    if( comboBoxCPStart.Items.Count != 0 && comboBoxCPStep.Items.Count != 0 )
 		    {
@@ -179,12 +173,10 @@ namespace WelriVan
 		        maxCBCPNumber = m / (comboBoxCPStep.SelectedIndex + 1);
 		        if (0 <= maxCBCPNumber)
 		        {
-		            j = 1;
-		            showIndex = ((maxCBCPNumber + 1) - 1) + 1;
+		            showIndex = maxCBCPNumber + 1;
 		            do
 		            {
 		                comboBoxCPNumber.Items.AddRange(new object[] {this.comboBoxCPNumber.Items.Count * 2 + 1});
-		                j = j + 1;
 		                showIndex = showIndex - 1;
 		            } while (showIndex > 0);
 		        }
@@ -250,7 +242,7 @@ namespace WelriVan
 		void MainForm_BRACK_InitBracketingStart()
 		{
 		    int i;
-		    int id = (int)MainForm_Common_GetModeConfigId( this.comboBoxCPProperty.Text );
+		    int id = MainForm_Common_GetModeConfigId( this.comboBoxCPProperty.Text );
 		    this.comboBoxCPStart.Items.Clear();
 		    if( id >= 0 )
 		    {
@@ -355,7 +347,6 @@ namespace WelriVan
 		
 		void MainForm_Timelapse_buttonCTStartStop_Click(object sender, EventArgs e)
 		{
-		    bool showExit = true ;
 		    if( this.btnCTStart.Text.CompareTo(rm.GetString("MF_TAB_CAP_TL_START")) == 0 )
 		    {
 		        uint totalISec;
@@ -373,7 +364,7 @@ namespace WelriVan
 		        totalISec = (uint)this.comboBoxCTISec.SelectedIndex + totalMin;
 		        
 		        
-		        if ( showExit == Dlg_Setting.checkBoxS1AutoFocus.Checked )
+		        if ( Dlg_Setting.checkBoxS1AutoFocus.Checked )
 		        {
 		            displayLCD = 1;
 		        }
@@ -466,12 +457,12 @@ namespace WelriVan
 		        }
 		        else
 		        {
-					Module1.Sleep((uint)1000);
+					Module1.Sleep(1000);
 		            if(tmp_Bulb_Status == 0)
 		            {
 		                if ( Module1.Action_BulbModeOff() != 0 )
 		                {
-		                    Module1.Sleep((uint)4000);
+		                    Module1.Sleep(4000);
 		                    if( Module1.Action_BulbModeOff() != 0 )
 		                    {
 		                        MyMessageBox1.SetString(rm.GetString("MF_TAB_CAP_ERR_BULB2"));
@@ -496,10 +487,9 @@ namespace WelriVan
 		
 		void MainForm_Bulb_stopTimer()
 		{
-		    Timer bulb_StateTimer = this.Bulb_StateTimer;
-		    if (bulb_StateTimer != null)
+		    if (this.Bulb_StateTimer != null)
 		    {
-		        bulb_StateTimer.Stop();
+		        this.Bulb_StateTimer.Stop();
 		    }
 		}
 		
@@ -523,12 +513,12 @@ namespace WelriVan
 		            MyMessageBox1.SetString(rm.GetString("MF_TAB_CAP_ERR_BULB2"));
 		            MyMessageBox1.ShowDialog();
 		        }
-		        Module1.Sleep((uint)1000);
+		        Module1.Sleep(1000);
 		        if (tmp_Bulb_Status == 0)
 		        {
 		            if (Module1.Action_BulbModeOff() != 0)
 		            {
-		                Module1.Sleep((uint)4000);
+		                Module1.Sleep(4000);
 		                if (Module1.Action_BulbModeOff() != 0)
 		                {
 		                    MyMessageBox1.SetString(rm.GetString("MF_TAB_CAP_ERR_BULB2"));
@@ -584,18 +574,18 @@ namespace WelriVan
 		            if( 1 == LiveView_CurrentType )
 		            {
 		                this.Dlg_LiveView.LV_pictureBox_Image.Click += new EventHandler(liveView.LV_PanelLv_Click);
-		                LiveView_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(MainForm_LV_ThreadMain1));
+		                LiveView_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(MainForm_LV_ThreadMainPhoto));
 		            }
 		            else
 		            {
 		                this.Dlg_LiveView.LV_pictureBox_Image.Click -= new EventHandler(liveView.LV_PanelLv_Click);
-		                LiveView_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(MainForm_LV_ThreadMain2));
+		                LiveView_Thread = new System.Threading.Thread(new System.Threading.ThreadStart(MainForm_LV_ThreadMainVideo));
 		            }
 		
 		            LiveView_Thread.IsBackground = true;
 		            LiveView_Thread.Start();
 		
-		            Module1.Sleep((uint)100);
+		            Module1.Sleep(100);
 		            if (!this.Dlg_LiveView.Visible)
 		            {
 		                this.Dlg_LiveView.Show();
@@ -605,7 +595,7 @@ namespace WelriVan
 		    
 		}
 		
-		System.ValueType MainForm_LV_BeginLvThread( uint type )
+		int MainForm_LV_BeginLvThread( uint type )
 		{
 		    int ret;
 		
@@ -616,19 +606,16 @@ namespace WelriVan
 		        {
 		            return ret;
 		        }
-		        Point point = this.Location;
-		        int posX = point.X;
-		        point = this.Location;
-		        int posY = point.Y;
+		        int posX = this.Location.X;
+		        int posY = this.Location.Y;
 		        int resultPosX = posX - 800 ;
 		        if ( resultPosX < 0 )
 		        {
 		            resultPosX = 0 ;
 		        }
 		        Dlg_LiveView = new LiveView( s_lanFontName );
-		        Point point2 = new Point( resultPosX , posY );
-		        this.Dlg_LiveView.Location = point2;
-		        this.Dlg_LiveView.changeStatus = (DelegateChangeMainFormStatus) System.Delegate.Combine( this.Dlg_LiveView.changeStatus , new DelegateChangeMainFormStatus( MainForm_LV_ChangeMainFormStatusByLV ) );
+		        this.Dlg_LiveView.Location = new Point( resultPosX , posY );
+		        this.Dlg_LiveView.changeStatus += new DelegateChangeMainFormStatus( MainForm_LV_ChangeMainFormStatusByLV );
 		        this.Dlg_LiveView.mainForm = this;
 		    }
 		    else
@@ -672,7 +659,7 @@ namespace WelriVan
 		    }
 		}
 		
-		unsafe void MainForm_LV_ThreadMain1()
+		unsafe void MainForm_LV_ThreadMainPhoto()
 		{
 		    sbyte* image;
 		    uint size, frameSize;
@@ -696,7 +683,7 @@ namespace WelriVan
 		    LiveView_ThreadCtrl_PHOTO = false;
 		}
 		
-		unsafe void MainForm_LV_ThreadMain2()
+		unsafe void MainForm_LV_ThreadMainVideo()
 		{
 		    sbyte* image;
 		    uint size, frameSize;
@@ -784,10 +771,9 @@ namespace WelriVan
 		void MainForm_ConfigPanel_Btn_Click(object sender, EventArgs e)
 		{
 		    int i = 0 ;
-		    Button[] configBtn = Config_ConfigBtnList;
 		    for ( i = 0 ; i < (int)ENUM_CONFIG_BTN.TOTAL ; i++ )
 		    {
-		        if( sender == configBtn[i] )
+		        if( sender == Config_ConfigBtnList[i] )
 		        {
 		            break;
 		        }
@@ -842,7 +828,7 @@ namespace WelriVan
 		
 		void MainForm_ConfigPanel_Detail_UpdateConfigInfoInMainForm()
 		{
-		    System.ValueType selected = MainForm_ConfigPanel_Detail_GetSelectedItemIndex();
+		    int? selected = MainForm_ConfigPanel_Detail_GetSelectedItemIndex();
 		    if( null != selected && MainForm_Common_SetConfigCurrent( Config_CurrentConfigBtnIndex , (int)selected ) == 0 )
 		    {
 		        MainForm_Common_UpdateConfig_fromComboboxtoBtn( Config_CurrentConfigBtnIndex );
@@ -886,11 +872,11 @@ namespace WelriVan
 		    return listViewItem.Text;
 		}
 		
-		System.ValueType MainForm_ConfigPanel_Detail_GetSelectedItemIndex()
+		int? MainForm_ConfigPanel_Detail_GetSelectedItemIndex()
 		{
 		    if ( this.verPanelConfigDetail_listview1.SelectedItems.Count > 0 )
 		    {
-		        return System.Convert.ToInt32(this.verPanelConfigDetail_listview1.SelectedItems[0].Index);
+		        return this.verPanelConfigDetail_listview1.SelectedItems[0].Index;
 		    }
 		    return null;
 		}
@@ -906,7 +892,7 @@ namespace WelriVan
 		        for ( i = 0 ; i < itemCount ; ++i )
 		        {
 		            System.Windows.Forms.ListViewItem listViewItem = new System.Windows.Forms.ListViewItem(listItems[i]);
-		            listViewItems.SetValue( listViewItem , i );
+		            listViewItems[i] = listViewItem;
 		        }
 		        this.verPanelConfigDetail_listview1.Items.AddRange(listViewItems);
 		    }
@@ -997,7 +983,7 @@ namespace WelriVan
 		    }
 		}
 		
-		System.ValueType MainForm_Common_GetModeConfigId(string instr)
+		int MainForm_Common_GetModeConfigId(string instr)
 		{
 		    int i;
 		    int id;
@@ -1039,8 +1025,6 @@ namespace WelriVan
 		
 		void MainForm_Common_SetTabPageExistOrNot( string CMInfo )
 		{
-		    bool isExit = true ;
-		    
 		    if( false == MainForm_HDR_InitHDR() )
 		    {
 		        this.tabPageHDR.Enabled = false;
@@ -1088,7 +1072,7 @@ namespace WelriVan
 		    }
 		    else
 		    {
-		        if( isExit == this.tabPageTimeLapse.Enabled )
+		        if( this.tabPageTimeLapse.Enabled )
 		        {
 		            this.tabPageTimeLapse.Enabled = false;
 		        }

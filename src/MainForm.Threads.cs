@@ -81,10 +81,10 @@ namespace WelriVan
         private unsafe bool MainForm_Common_CharSetEqual(sbyte* a, sbyte* b, Int32 count)
         {
             sbyte* bw;
-            int nCount1;
+            int index;
 
             bw = b;
-            for (nCount1 = 0; nCount1 < count; nCount1++)
+            for (index = 0; index < count; index++)
             {
                 if (*(sbyte*)(a - b + bw) != *bw)
                 {
@@ -92,7 +92,7 @@ namespace WelriVan
                 }
                 bw++;
             }
-            if (nCount1 >= count)
+            if (index >= count)
             {
                 return true;
             }
@@ -109,45 +109,45 @@ namespace WelriVan
         private unsafe bool MainForm_Common_CharSetEqual(sbyte* a, sbyte* b)
         {
             sbyte* bw, cw;
-            sbyte* work1;
-            sbyte* work2;
-            int nCount2;
-            int nCount3;
-            int nCount4;
-            int nCount5;
+            sbyte* endA;
+            sbyte* endB;
+            int lengthA;
+            int lengthB;
+            int index;
+            int currentLengthA;
 
-            work1 = a;
+            endA = a;
 
-            while (*work1 != '\0')
+            while (*endA != '\0')
             {
-                work1++;
+                endA++;
             }
 
-            nCount2 = (int)work1 - (int)a;        // Calculate the lengths of A
+            lengthA = (int)endA - (int)a;        // Calculate the lengths of A
 
-            work2 = b;
+            endB = b;
 
-            while (*work2 != '\0')
+            while (*endB != '\0')
             {
-                work2++;
+                endB++;
             }
 
-            nCount3 = (int)work2 - (int)b;        // Calculate the lengths of B
-            if (nCount2 != nCount3)
+            lengthB = (int)endB - (int)b;        // Calculate the lengths of B
+            if (lengthA != lengthB)
             {
                 return false;
             }
 
             bw = b;
-            for (nCount4 = 0; nCount4 < (nCount2); nCount4++)
+            for (index = 0; index < lengthA; index++)
             {
                 cw = a;
                 while (*cw != '\0')
                 {
                     cw++;
                 }
-                nCount5 = (int)cw - (int)a;
-                if (nCount4 >= nCount5)
+                currentLengthA = (int)cw - (int)a;
+                if (index >= currentLengthA)
                 {
                     break;
                 }
@@ -168,35 +168,35 @@ namespace WelriVan
         /// <returns>True == within, false != within</returns>
         private unsafe bool MainForm_Common_ContainsString(sbyte* a, sbyte* target)
         {
-            int nCount6 = 0;
-            sbyte* work1;
-            sbyte* work2;
+            int position = 0;
+            sbyte* endA;
+            sbyte* endTarget;
 
-            work1 = a;
+            endA = a;
 
-            while (*work1 != '\0')
+            while (*endA != '\0')
             {
-                work1++;
+                endA++;
             }
 
-            int lengthA = (int)work1 - (int)a;        // Calculate the lengths of A
+            int lengthA = (int)endA - (int)a;        // Calculate the lengths of A
 
-            work2 = target;
+            endTarget = target;
 
-            while (*work2 != '\0')
+            while (*endTarget != '\0')
             {
-                work2++;
+                endTarget++;
             }
 
-            int lengthTarget = (int)work2 - (int)target;  // Calculate the lengths of B
+            int lengthTarget = (int)endTarget - (int)target;  // Calculate the lengths of B
 
-            while (nCount6 <= lengthA - lengthTarget)
+            while (position <= lengthA - lengthTarget)
             {
-                if (lengthTarget > 0 && MainForm_Common_CharSetEqual(a + nCount6, target, lengthTarget))
+                if (lengthTarget > 0 && MainForm_Common_CharSetEqual(a + position, target, lengthTarget))
                 {
                     return true;
                 }
-                nCount6++;
+                position++;
             }
             return false;
         }
@@ -293,7 +293,7 @@ namespace WelriVan
         private void MainForm_Feature_HDR_ThreadMain()
         {
             String strProperty = comboBoxCHProperty.Text;
-            int id = (int)MainForm_Common_GetModeConfigId(strProperty);
+            int id = MainForm_Common_GetModeConfigId(strProperty);
             int baseIndex = comboBoxCHStart.SelectedIndex;
             int step = Convert.ToInt32(comboBoxCHStep.Text);
             int total = comboBoxCHNumber.SelectedIndex + 1;
@@ -323,7 +323,7 @@ namespace WelriVan
         private void MainForm_Feature_Bracket_ThreadMain()
         {
             String strProperty = comboBoxCPProperty.Text;
-            int id = (int)MainForm_Common_GetModeConfigId(strProperty);
+            int id = MainForm_Common_GetModeConfigId(strProperty);
             int start = comboBoxCPStart.SelectedIndex;
             int step = comboBoxCPStep.SelectedIndex + 1;
             int total = comboBoxCPNumber.SelectedIndex * 2 + 1;
@@ -372,11 +372,11 @@ namespace WelriVan
         /// <summary>
         /// Main form update(MAIN form is updated from feature thread to update the count locally after change)
         /// </summary>
-        /// <param name="num1">[IN] Imaging number</param>
-        /// <param name="num2">[IN] Total number of images</param>
-        private void MainForm_Feature_Focus_ChangeCFStatus(Int32 num1, Int32 num2)
+        /// <param name="curNum">[IN] Imaging number</param>
+        /// <param name="totalNum">[IN] Total number of images</param>
+        private void MainForm_Feature_Focus_ChangeCFStatus(Int32 curNum, Int32 totalNum)
         {
-            labelCFStatus.Text = String.Format(" {0:d}/{1:d} ", num1, num2);
+            labelCFStatus.Text = String.Format(" {0:d}/{1:d} ", curNum, totalNum);
             labelCFStatus.Update();
         }
 
@@ -402,13 +402,13 @@ namespace WelriVan
         /// <summary>
         /// Main form update(MAIN form is updated from feature thread to update the count locally after change)
         /// </summary>
-        /// <param name="num1">[IN] Imaging number</param>
-        /// <param name="num2">[IN] Total number of images</param>
+        /// <param name="curNum">[IN] Imaging number</param>
+        /// <param name="totalNum">[IN] Total number of images</param>
         /// <param name="strProperty">[IN] Property name to be changed</param>
         /// <param name="strOption">[IN] Changed property value cue</param>
-        private void MainForm_Feature_HDR_ChangeCHStatus(Int32 num1, Int32 num2, String strProperty, String strOption)
+        private void MainForm_Feature_HDR_ChangeCHStatus(Int32 curNum, Int32 totalNum, String strProperty, String strOption)
         {
-            labelCHStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", num1, num2, strProperty, strOption);
+            labelCHStatus.Text = String.Format(" {0:d}/{1:d}\n{2:s} : {3:s} ", curNum, totalNum, strProperty, strOption);
             labelCHStatus.Update();
         }
 
@@ -465,7 +465,7 @@ namespace WelriVan
             uint focusReset;
             _CameraEvent cameraEvent;
 
-            while ((bool)Push_ThreadCtrl)
+            while (Push_ThreadCtrl)
             {
                 if (this.IsHandleCreated && Module1.Action_CheckEvent(&focusReset) > 0
                     && Module1.Action_GetEvent(&cameraEvent) == 0 && cameraEvent.type == 1)
@@ -529,7 +529,7 @@ namespace WelriVan
 
             while (true)
             {
-                if ((bool)Monitor_ThreadCtrl && this.IsHandleCreated)
+                if (Monitor_ThreadCtrl && this.IsHandleCreated)
                 {
                     if (Module1.Action_GetModel(portName, 256, &functions) != 0)
                     {

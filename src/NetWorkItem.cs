@@ -34,7 +34,7 @@ namespace WelriVan
 		private MyMessageBox msBox;
 		public NetWorkItem(string lanFontName)
 		{
-			bool flag = false;
+			bool noException = false;
 			try
 			{
 				this.InitializeComponent();
@@ -45,11 +45,11 @@ namespace WelriVan
 				this.NeedUserSet = false;
 				this.Encryption = -1;
 				this.rm = new ResourceManager("WelriVan.UI", System.Reflection.Assembly.GetExecutingAssembly());
-				flag = true;
+				noException = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!noException)
 				{
 					base.Dispose(true);
 				}
@@ -145,24 +145,20 @@ namespace WelriVan
 		}
 		private void NetWork_Click(object sender, EventArgs e)
 		{
-			Color backColor = Color.FromArgb(255, 87, 133, 233);
-			this.BackColor = backColor;
+			this.BackColor = Color.FromArgb(255, 87, 133, 233);
 			this.btn_Connect.Focus();
 		}
 		private void NetWork_MouseMove(object sender, MouseEventArgs e)
 		{
-			Color backColor = Color.FromArgb(255, 87, 133, 233);
-			this.BackColor = backColor;
+			this.BackColor = Color.FromArgb(255, 87, 133, 233);
 		}
 		private void NetWork_MouseEnter(object sender, EventArgs e)
 		{
-			Color backColor = Color.FromArgb(255, 87, 133, 233);
-			this.BackColor = backColor;
+			this.BackColor = Color.FromArgb(255, 87, 133, 233);
 		}
 		private void NetWork_MouseLeave(object sender, EventArgs e)
 		{
-			Color backColor = Color.FromArgb(255, 110, 110, 110);
-			this.BackColor = backColor;
+			this.BackColor = Color.FromArgb(255, 110, 110, 110);
 		}
 		private void ShowProgressBar()
 		{
@@ -178,9 +174,8 @@ namespace WelriVan
 		}
 		private void StartProgressBarThread()
 		{
-			ThreadStart start = new ThreadStart(this.ShowProgressBar);
 			this.myProgressBar = null;
-			this.Network_Thread = new Thread(start);
+			this.Network_Thread = new Thread(new ThreadStart(this.ShowProgressBar));
 			this.Network_Thread.IsBackground = true;
 			this.Network_Thread.Start();
 		}
@@ -255,14 +250,12 @@ namespace WelriVan
 		}
 		private string GetNetworkPassword()
 		{
-			RegistryKey registryKey = null;
 			string result = "";
-			string text = "Network_" + this.ssidStr;
+			string name = "Network_" + this.ssidStr;
 			try
 			{
-				registryKey = null;
-				registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
-				byte[] protectedPassword = registryKey.GetValue(text) as byte[];
+				RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
+				byte[] protectedPassword = registryKey.GetValue(name) as byte[];
 				registryKey.Close();
 				result = System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(protectedPassword, null, DataProtectionScope.CurrentUser));
 			}
@@ -276,8 +269,7 @@ namespace WelriVan
 			string name = "Network_" + this.ssidStr;
 			try
 			{
-				RegistryKey registryKey = null;
-				registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
+				RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
 				registryKey.SetValue(name, ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(pwd), null, DataProtectionScope.CurrentUser), RegistryValueKind.Binary);
 				registryKey.Close();
 			}

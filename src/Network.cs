@@ -21,7 +21,7 @@ namespace WelriVan
 		private string s_lanFontName;
 		public Network(string lanFontName)
 		{
-			bool flag = false;
+			bool noException = false;
 			try
 			{
 				this.InitializeComponent();
@@ -31,11 +31,11 @@ namespace WelriVan
 				this.start_y = 0;
 				this.panelIndex = 0;
 				this.InitializeUI();
-				flag = true;
+				noException = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!noException)
 				{
 					base.Dispose(true);
 				}
@@ -69,7 +69,7 @@ namespace WelriVan
 			item.disableNetwork = new DelegateDisableNetwork(this.DisableAllItems);
 			item.closeNetworkWindow = new DelegateCloseNetworkWindows(this.CloseWindow);
 			item.openNetworkWindow = new DelegateOpenNetworkWindows(this.OpenWindow);
-			switch (Convert.ToInt32(Power))
+			switch (Power)
 			{
 			case 0:
 				item.pictureBox_Wifi.Image = (Image)this.resources.GetObject("wifi_level1");
@@ -91,7 +91,7 @@ namespace WelriVan
 			item.btn_Connect.Visible = true;
 			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_CONNECT");
 			item.NeedUserSet = false;
-			item.Encryption = (int)Encryption;
+			item.Encryption = Encryption;
 		}
 		public void LastItemSetting(NetWorkItem item)
 		{
@@ -107,16 +107,14 @@ namespace WelriVan
 		}
 		public void PaintPanelBorder(Panel pnl, Color col, int bWidth, ButtonBorderStyle bStyle)
 		{
-			Rectangle clientRectangle = pnl.ClientRectangle;
-			PaintEventArgs paintEventArgs = new PaintEventArgs(pnl.CreateGraphics(), clientRectangle);
-			Rectangle clipRectangle = paintEventArgs.ClipRectangle;
-			ControlPaint.DrawBorder(paintEventArgs.Graphics, clipRectangle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle);
-			paintEventArgs.Graphics.Dispose();
+			using (Graphics graphics = pnl.CreateGraphics())
+			{
+				ControlPaint.DrawBorder(graphics, pnl.ClientRectangle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle, col, bWidth, bStyle);
+			}
 		}
 		public void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Network));
-			this.resources = componentResourceManager;
+			this.resources = new ComponentResourceManager(typeof(Network));
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
@@ -125,7 +123,7 @@ namespace WelriVan
 			base.ClientSize = new System.Drawing.Size(396, 262);
 			this.ForeColor = Color.White;
 			this.FormBorderStyle = FormBorderStyle.FixedSingle;
-			this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+			this.Icon = (Icon)this.resources.GetObject("$this.Icon");
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			base.Name = "Network";
@@ -141,10 +139,8 @@ namespace WelriVan
 		}
 		private void DisableAllItems([MarshalAs(UnmanagedType.U1)] bool status)
 		{
-			Panel[] array = this.panelList;
-			for (int i = 0; i < array.Length; i++)
+			foreach (Panel panel in this.panelList)
 			{
-				Panel panel = array[i];
 				panel.Enabled = status;
 			}
 		}
@@ -161,19 +157,16 @@ namespace WelriVan
 			Panel panel = new Panel();
 			panel.Width = item.Width + 2;
 			panel.Height = item.Height;
-			Point location = new Point(this.start_x, this.start_y);
-			panel.Location = location;
+			panel.Location = new Point(this.start_x, this.start_y);
 			panel.Controls.Add(item);
 			panel.AutoSize = false;
 			this.start_y = panel.Height + this.start_y;
-			Color col = Color.Red;
-			this.PaintPanelBorder(panel, col, panel.Width, ButtonBorderStyle.Solid);
+			this.PaintPanelBorder(panel, Color.Red, panel.Width, ButtonBorderStyle.Solid);
 			base.Controls.Add(panel);
-			Panel[] array = this.panelList;
-			if (array != null)
+			if (this.panelList != null)
 			{
-				array.SetValue(panel, this.panelIndex);
-				this.networkItemList.SetValue(item, this.panelIndex);
+				this.panelList[this.panelIndex] = panel;
+				this.networkItemList[this.panelIndex] = item;
 				this.panelIndex++;
 			}
 		}
@@ -223,9 +216,8 @@ namespace WelriVan
 		}
 		private void InitializeUI()
 		{
-			ResourceManager resourceManager = new ResourceManager("WelriVan.UI", System.Reflection.Assembly.GetExecutingAssembly());
-			this.rm = resourceManager;
-			base.Text = resourceManager.GetString("NW_TITLE");
+			this.rm = new ResourceManager("WelriVan.UI", System.Reflection.Assembly.GetExecutingAssembly());
+			base.Text = this.rm.GetString("NW_TITLE");
 		}
 	}
 }

@@ -702,8 +702,7 @@ namespace WelriVan
             }
             try
             {
-                RegistryKey regKey = null;
-                regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
+                RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", true);
                 regKey.SetValue("Image Save Path", imgSavePath, RegistryValueKind.String);
                 regKey.Close();
             }
@@ -1134,10 +1133,8 @@ namespace WelriVan
             {
                 Setting_InitializeUI();
                 MyMessageBox1 = new MyMessageBox(s_lanFontName);
-                RegistryKey regKey = null;
-                regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", false);
+                RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\CASE Remote", false);
 
-                data = null;
                 data = (String)regKey.GetValue("Auto Thumbnails");
                 if (data != null && data.Equals("true"))
                 {
@@ -1335,15 +1332,13 @@ namespace WelriVan
 
         private void Setting_InitializeUI()
         {
-            System.Resources.ResourceManager m;
-            m = new ResourceManager("WelriVan.UI",
+            this.rm = new ResourceManager("WelriVan.UI",
                     System.Reflection.Assembly.GetExecutingAssembly());
 
-            this.rm = m;
             // 
             // MF_TAB_SET_TITLE.
             // 
-            this.Text = m.GetString("MF_TAB_SET_TITLE");
+            this.Text = rm.GetString("MF_TAB_SET_TITLE");
 
             this.buttonFolder.Text = rm.GetString("MF_TAB_SET_IMG_SAVE_PATH_SEL");
             this.labelImageSavePath.Text = rm.GetString("MF_TAB_SET_IMG_SAVE_PATH");
