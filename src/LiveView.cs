@@ -34,7 +34,7 @@ namespace WelriVan
 
             this.Font = new Font(lanFontName, 9F);
 
-            magnification = 0;
+            magnification = LvMagnification_Normal;
             gridOpenFlag = false;
             g_LvImageWidth = 800;
             g_LvImageHeight = 600;

@@ -102,7 +102,7 @@ namespace WelriVan
 
         private void MainForm_InitializeMainForm()
         {
-            this.Config_ConfigBtnList = new Button[9];
+            this.Config_ConfigBtnList = new Button[(int)ENUM_CONFIG_BTN.TOTAL];
             this.Config_ConfigBtnList[2] = this.buttonShutterSpeed;
             this.Config_ConfigBtnList[1] = this.buttonAperture;
             this.Config_ConfigBtnList[3] = this.buttonISO;
@@ -113,7 +113,7 @@ namespace WelriVan
             this.Config_ConfigBtnList[8] = this.buttonImageQuality;
             this.Config_ConfigBtnList[0] = this.buttonMovieMode;
 
-            this.Config_ConfigBtnIdxList = new int[9];
+            this.Config_ConfigBtnIdxList = new int[(int)ENUM_CONFIG_BTN.TOTAL];
             this.Config_ConfigBtnIdxList[2] = 2;
             this.Config_ConfigBtnIdxList[1] = 1;
             this.Config_ConfigBtnIdxList[3] = 3;
@@ -124,7 +124,7 @@ namespace WelriVan
             this.Config_ConfigBtnIdxList[8] = 8;
             this.Config_ConfigBtnIdxList[0] = 0;
 
-            this.Config_ConfigBtnStringList = new string[9];
+            this.Config_ConfigBtnStringList = new string[(int)ENUM_CONFIG_BTN.TOTAL];
             this.Config_ConfigBtnStringList[2] = this.rm.GetString("MF_TAB_CAP_PROP_SHUTTER");
             this.Config_ConfigBtnStringList[1] = this.rm.GetString("MF_TAB_CAP_PROP_APERTUNE");
             this.Config_ConfigBtnStringList[3] = this.rm.GetString("MF_TAB_CAP_PROP_ISO");
@@ -135,7 +135,7 @@ namespace WelriVan
             this.Config_ConfigBtnStringList[8] = this.rm.GetString("MF_TAB_CAP_PROP_QUALITY");
             this.Config_ConfigBtnStringList[0] = this.rm.GetString("MF_TAB_CAP_PROP_MOVIE"); 
 
-            this.Config_ConfigBtnStatusList = new int[9];
+            this.Config_ConfigBtnStatusList = new int[(int)ENUM_CONFIG_BTN.TOTAL];
             this.Common_RepeatFileList = new string[10];
             this.Common_RepeatFileNum = 0;
 
@@ -576,13 +576,13 @@ namespace WelriVan
             if (this.btnCFStart.Text.CompareTo(this.rm.GetString("MF_START_BTN")) == 0)
             {
                 this.MainForm_Feature_StartFeatureThread(4U);
-                this.MainForm_Common_SetMainFormStatusAfterStart (false, 0);                
+                this.MainForm_Common_SetMainFormStatusAfterStart (false, (int)CANNONCONSTANTS.MODE_COMMONTAB);                
             }
             else
             {
                 this.MainForm_Feature_StopFeatureThread();
                 this.MainForm_Focus_SetValueOfCFStatus();
-                this.MainForm_Common_SetMainFormStatusAfterStart (true, 0);
+                this.MainForm_Common_SetMainFormStatusAfterStart (true, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             }
         }
 
@@ -686,13 +686,13 @@ namespace WelriVan
             {
                 this.labelCHStatus.Visible = true;
                 this.MainForm_Feature_StartFeatureThread(5U);
-                this.MainForm_Common_SetMainFormStatusAfterStart (false, 0);
+                this.MainForm_Common_SetMainFormStatusAfterStart (false, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             }
             else
             {
                 this.MainForm_Feature_StopFeatureThread();
                 this.MainForm_HDR_SetValueOfCHStatus();               
-                this.MainForm_Common_SetMainFormStatusAfterStart (true, 0);
+                this.MainForm_Common_SetMainFormStatusAfterStart (true, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             }
         }
 

@@ -240,7 +240,7 @@ namespace WelriVan
                         }
                         break;
                     // Bracket
-                    case 6:
+                    case (uint)ENUM_TAB.TAB_BRACK:
                         {
                             Feature_ThreadCtrl = true;
                             Delegate_Feature_V_Bracket_ChangeCPStatus = new Delegate_Feature_Bracket_ChangeCPStatus(
@@ -395,7 +395,7 @@ namespace WelriVan
             }
 
             MainForm_Focus_SetValueOfCFStatus();
-            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             this.Update();
         }
 
@@ -418,7 +418,7 @@ namespace WelriVan
         private void MainForm_Feature_HDR_UpdateMainForm()
         {
             MainForm_HDR_SetValueOfCHStatus();
-            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             this.Update();
         }
 
@@ -440,7 +440,7 @@ namespace WelriVan
         private void MainForm_Feature_Bracket_UpdateMainForm()
         {
             MainForm_BRACK_SetValueOfCPStatus();
-            MainForm_Common_SetMainFormStatusAfterStart(true, 0);
+            MainForm_Common_SetMainFormStatusAfterStart(true, (int)CANNONCONSTANTS.MODE_COMMONTAB);
             this.Update();
         }
 
