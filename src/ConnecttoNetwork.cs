@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Resources;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 namespace WelriVan
 {
@@ -66,8 +64,7 @@ namespace WelriVan
 			}
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
+		protected override void Dispose(Boolean disposing)
 		{
             if (disposing)
             {

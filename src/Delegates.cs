@@ -5,13 +5,13 @@ namespace WelriVan
 {
     public delegate void DelegateChangeMainFormStatus(int curtype, int pretype);
     public delegate void DelegateUpdateNetworkInfo();
-    public delegate void DelegateDisableNetwork([MarshalAs(UnmanagedType.U1)] bool status);
+    public delegate void DelegateDisableNetwork(bool status);
     public delegate void DelegateCloseNetworkWindows();
     public delegate void DelegateOpenNetworkWindows();
     public delegate string DelegateGetThumbPicPath_Setting();
 
     public delegate void Delegate_Feature_Focus_ChangeCFStatus(Int32 curNum, Int32 totalNum);
-    public delegate void Delegate_Feature_Focus_UpdateMainForm([MarshalAs(UnmanagedType.U1)] Boolean lvStat);
+    public delegate void Delegate_Feature_Focus_UpdateMainForm(Boolean lvStat);
     public delegate void Delegate_Feature_HDR_ChangeCHStatus(Int32 curNum, Int32 totalNum, String strProperty, String strOption);
     public delegate void Delegate_Feature_HDR_UpdateMainForm();
     public delegate void Delegate_Feature_Bracket_ChangeCPStatus(Int32 num, String strProperty, String strOption);

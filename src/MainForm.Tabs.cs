@@ -1183,38 +1183,38 @@ namespace WelriVan
 		{
 			if(originalStr.Contains("."))
 			{
-			    string containerStr;
+			    string fractionStr;
 			    string divideStr;
 			    string returnStr;
 			    
-			    int thirdLetter = originalStr.IndexOf(".");
+			    int pointIndex = originalStr.IndexOf(".");
 			    // zero
-			    returnStr=originalStr.Substring(0,thirdLetter);
+			    returnStr=originalStr.Substring(0,pointIndex);
 			    // divider
-			    divideStr = originalStr.Substring(thirdLetter+1);
+			    divideStr = originalStr.Substring(pointIndex+1);
 			    if( divideStr == "333" || divideStr == "3" )
 			    {
-			        containerStr = "1/3";
+			        fractionStr = "1/3";
 			    }
 			    else if( divideStr == "666" || divideStr == "6" )
 			    {
-			        containerStr = "2/3";
+			        fractionStr = "2/3";
 			    }
 			    else
 			    {
-			        containerStr = "";
+			        fractionStr = "";
 			    }
 			    if( returnStr == "0" )
 			    {
-			        returnStr = containerStr;
+			        returnStr = fractionStr;
 			    }
 			    else if( returnStr == "-0" )
 			    {
-			        returnStr = "-" + containerStr;
+			        returnStr = "-" + fractionStr;
 			    }
 			    else
 			    {
-			        returnStr = returnStr + " " + containerStr;
+			        returnStr = returnStr + " " + fractionStr;
 			    }
 			    
 			    return returnStr;

@@ -6,8 +6,6 @@ using System.Data;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 namespace WelriVan
 {
@@ -384,7 +382,7 @@ namespace WelriVan
         /// Main form update(the processing of final after finishing feature)
         /// </summary>
         /// <param name="lvStat">[IN] LiveView availability (true=available, false=n/a)</param>
-        private void MainForm_Feature_Focus_UpdateMainForm([MarshalAs(UnmanagedType.U1)]Boolean lvStat)
+        private void MainForm_Feature_Focus_UpdateMainForm(Boolean lvStat)
         {
             // Available/release of LiveView
             if (lvStat == true)
@@ -698,8 +696,7 @@ namespace WelriVan
         /// Cleanup used resource
         /// </summary>
         /// <param name="disposing">true: managed, unmanaged resource disposal, false: the only unmanaged resource discard </param>
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
+        protected override void Dispose(Boolean disposing)
         {
             if (disposing)
             {

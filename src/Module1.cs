@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Forms;
-using WelriVan;
 using System.Resources;
 using Microsoft.Win32;
 
@@ -143,7 +142,7 @@ namespace WelriVan
         internal unsafe static extern int Action_SetConfig(uint paramSetNumber, _CameraConfig* cameraConfigs);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Action_SetFocus(uint f_FocuPos, uint f_speed);
+        internal static extern int Action_SetFocus(uint f_FocusPos, uint f_speed);
 
         [DllImport("welrivan", CallingConvention = CallingConvention.Cdecl)]
         internal extern static int Action_SetManualFocusPos(uint f_PointBit);

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace WelriVan
@@ -41,7 +40,7 @@ namespace WelriVan
 				}
 			}
 		}
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -137,7 +136,7 @@ namespace WelriVan
 			item.label_status.Text = this.rm.GetString("NW_ITEM_CONNECTED");
 			item.btn_Connect.Text = this.rm.GetString("NW_ITEM_DISCONNECT");
 		}
-		private void DisableAllItems([MarshalAs(UnmanagedType.U1)] bool status)
+		private void DisableAllItems(bool status)
 		{
 			foreach (Panel panel in this.panelList)
 			{

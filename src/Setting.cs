@@ -70,7 +70,7 @@ namespace WelriVan
         private System.Windows.Forms.Label labelImageSavePath;
         private System.Windows.Forms.Label labelSCopyRight;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialogS;
-        private System.Windows.Forms.Button buttonClearCatch;
+        private System.Windows.Forms.Button buttonClearCache;
         public DelegateGetThumbPicPath_Setting Delegate_ThumbPicPath;
         private System.Windows.Forms.Label labelGrid;
         private System.Windows.Forms.Button buttonOpenFolder;
@@ -111,7 +111,7 @@ namespace WelriVan
             this.radioButtonSGGray = new System.Windows.Forms.RadioButton();
             this.radioButtonSGBlack = new System.Windows.Forms.RadioButton();
             this.radioButtonSGWhite = new System.Windows.Forms.RadioButton();
-            this.buttonClearCatch = new System.Windows.Forms.Button();
+            this.buttonClearCache = new System.Windows.Forms.Button();
             this.radioButtonSFSmall = new System.Windows.Forms.RadioButton();
             this.panelSetting2 = new System.Windows.Forms.Panel();
             this.panelSetting2H = new System.Windows.Forms.Panel();
@@ -252,7 +252,7 @@ namespace WelriVan
             this.panelSetting1.Controls.Add(this.checkBoxExRAW);
             this.panelSetting1.Controls.Add(this.labelGrid);
             this.panelSetting1.Controls.Add(this.panelSetting2G);
-            this.panelSetting1.Controls.Add(this.buttonClearCatch);
+            this.panelSetting1.Controls.Add(this.buttonClearCache);
             this.panelSetting1.Controls.Add(this.radioButtonSFSmall);
             this.panelSetting1.Controls.Add(this.radioButtonSFMedium);
             this.panelSetting1.Controls.Add(this.radioButtonSFLarge);
@@ -346,20 +346,20 @@ namespace WelriVan
             this.radioButtonSGWhite.UseVisualStyleBackColor = true;
             this.radioButtonSGWhite.CheckedChanged += new System.EventHandler(this.radioButtonSGWhite_CheckedChanged);
             // 
-            // buttonClearCatch
+            // buttonClearCache
             // 
-            this.buttonClearCatch.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
-            this.buttonClearCatch.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.buttonClearCatch.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.buttonClearCatch.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
-            this.buttonClearCatch.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonClearCatch.Location = new System.Drawing.Point(15, 278);
-            this.buttonClearCatch.Name = "buttonClearCatch";
-            this.buttonClearCatch.Size = new System.Drawing.Size(102, 23);
-            this.buttonClearCatch.TabIndex = 3;
-            this.buttonClearCatch.Text = "Clear the cache";
-            this.buttonClearCatch.UseVisualStyleBackColor = true;
-            this.buttonClearCatch.Click += new System.EventHandler(this.buttonClearCatch_Click);
+            this.buttonClearCache.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(80)))), ((int)(((byte)(80)))));
+            this.buttonClearCache.FlatAppearance.CheckedBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.buttonClearCache.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.buttonClearCache.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(133)))), ((int)(((byte)(233)))));
+            this.buttonClearCache.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonClearCache.Location = new System.Drawing.Point(15, 278);
+            this.buttonClearCache.Name = "buttonClearCache";
+            this.buttonClearCache.Size = new System.Drawing.Size(102, 23);
+            this.buttonClearCache.TabIndex = 3;
+            this.buttonClearCache.Text = "Clear the cache";
+            this.buttonClearCache.UseVisualStyleBackColor = true;
+            this.buttonClearCache.Click += new System.EventHandler(this.buttonClearCache_Click);
             // 
             // radioButtonSFSmall
             // 
@@ -1370,7 +1370,7 @@ namespace WelriVan
             this.checkBoxS1ImagePush.Text = rm.GetString("MF_TAB_SET_AUTO_PUSH");
             this.checkBoxS1AutoThumb.Text = rm.GetString("MF_TAB_SET_AUTO_THUM");
             this.checkBoxExRAW.Text = rm.GetString("MF_TAB_SET_AUTO_THUM_EX_RAW");
-            this.buttonClearCatch.Text = rm.GetString("MF_TAB_SET_CLEARCATCH");
+            this.buttonClearCache.Text = rm.GetString("MF_TAB_SET_CLEARCATCH");
             this.buttonOpenFolder.Text = rm.GetString("MF_TAB_SET_OPENFOLDER");
             //Firmware
             this.labelFirmVer.Text = rm.GetString("SF_FIRMWARE_VER");
@@ -1421,7 +1421,7 @@ namespace WelriVan
         {
         }
 
-        private void buttonClearCatch_Click(object sender, System.EventArgs e)
+        private void buttonClearCache_Click(object sender, System.EventArgs e)
         {
             String path = Delegate_ThumbPicPath();
             DeleteFiles(path);

@@ -393,11 +393,11 @@ int Action_SetManualFocusPos(unsigned f_PointBit)
     return 0;
 }
 
-/* Moves the AF point: f_FocuPos holds x << 16 | y in image pixels */
-int Action_SetFocus(unsigned f_FocuPos, unsigned f_speed)
+/* Moves the AF point: f_FocusPos holds x << 16 | y in image pixels */
+int Action_SetFocus(unsigned f_FocusPos, unsigned f_speed)
 {
     pthread_mutex_lock(&lock);
-    S.afx = f_FocuPos >> 16; S.afy = f_FocuPos & 0xFFFF;
+    S.afx = f_FocusPos >> 16; S.afy = f_FocusPos & 0xFFFF;
     pthread_mutex_unlock(&lock);
     return 0;
 }
